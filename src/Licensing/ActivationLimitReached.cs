@@ -1,0 +1,43 @@
+namespace ZALVATRA.ProductManager.Licensing
+{
+	using ZALVATRA.ProductManager.Diversity;
+
+	using System.ComponentModel;
+	using System.Windows.Forms;
+
+	/// <summary>
+	/// Summary description for ActivationLimitReached.
+	/// </summary>
+	public class ActivationLimitReached : System.Windows.Forms.UserControl
+	{
+		private System.ComponentModel.IContainer components = null;
+		private System.Windows.Forms.PictureBox PictureBoxLimitReachedDialog;
+		private System.Windows.Forms.Button ButtonTryAgainLater;
+		private ZALVATRA.ProductManager.Diversity.GradientPanel GradientPanelLimitReachedUpper;
+		private ZALVATRA.ProductManager.Diversity.GradientPanel GradientPanelLimitReachedLower;
+		private System.Windows.Forms.Label LabelApologize;
+		private System.Windows.Forms.Label Label3;
+
+    public ActivationLimitReached()
+    {
+    }
+
+    /// <summary>
+    /// Runs the shared native-library check before the first use of this control.
+    /// </summary>
+    static ActivationLimitReached()
+    {
+      StaticProtect.Initialize();
+    }
+
+    protected override void Dispose( bool disposing )
+    {
+    }
+
+    #region Designer Component Code
+		private void InitializeComponent()
+		{
+		}
+		#endregion
+  }
+}

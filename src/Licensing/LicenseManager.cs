@@ -1,0 +1,799 @@
+namespace ZALVATRA.ProductManager.Licensing
+{
+    using Diversity;
+    using ZALVATRA.ProductManager.Serialization;
+    using System;
+    using System.ComponentModel;
+    using System.Diagnostics;
+    using System.IO;
+    using System.Net;
+    using System.Net.NetworkInformation;
+    using System.Runtime.CompilerServices;
+    using System.Security.Cryptography;
+    using System.Text;
+    using System.Windows.Forms;
+
+    public partial class LicenseManager : Component
+    {
+        private static int TrialPeriodValue = 30;
+        private static string ProductNameValue = Application.ProductName;
+        private static string ProductIdValue = string.Empty;
+        private static Version ProductVersionValue = new Version(Application.ProductVersion);
+        private ChooseLicense Acceptlicense;
+        private Activation act;
+        private System.Version currentVersion = new System.Version(Application.ProductVersion);
+        private LicenseType licenseType;
+        private LicenseResult licenseResult;
+        private int trialDaysLeft;
+        private bool shouldExit;
+        private bool licenseDialogRequired = true;
+        private bool trialExpired;
+        private bool licenseUpgradeRequired = true;
+        private string licenseData = string.Empty;
+        private string privateDomain;
+        private string licenseOwner;
+        private LicenseCheckedEventHandler LicenseCheckedEvent;
+        private LicenseChangedEventHandler LicenseChangedEvent;
+        private IContainer components;
+        private ActivateControl activateControl;
+        private ActivationFailure activationFailure;
+        private ActivationLimitReached activationLimitReached;
+        private ActivationSuccess activationSuccess;
+        private ActivationTrialExpired activationTrialExpired;
+        private ActivationTrialInProgress activationTrialInProgress;
+        private ActivationUpgradeNeeded activationUpgradeNeeded;
+        private DeactivateControl deactivateControl;
+        private DeactivationSuccess deactivationSuccess;
+        private EndUserAgreement endUserAgreement;
+        private ActivationNoLicense activationNoLicense;
+        private LicenseActivator licenseActivator;
+
+        public event LicenseCheckedEventHandler OnLicenseChecked
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this.LicenseCheckedEvent += value;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.LicenseCheckedEvent -= value;
+            }
+        }
+
+        public event LicenseChangedEventHandler OnLicenseChanged
+        {
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            add
+            {
+                this.LicenseChangedEvent += value;
+            }
+            [MethodImpl(MethodImplOptions.Synchronized)]
+            remove
+            {
+                this.LicenseChangedEvent -= value;
+            }
+        }
+
+        public LicenseManager()
+        {
+        }
+
+        public LicenseManager(IContainer container)
+        {
+        }
+
+        private void AttachEventHandlers()
+        {
+            try
+            {
+                this.act.Referrer = "http://update.example/licensed/?action=activation";
+                this.act.LicenseInformation.LicenseKey = this.Acceptlicense.LicenseKey;
+                this.act.LicenseInformation.UserName = this.activateControl.UserName;
+                this.act.LicenseInformation.eMail = this.activateControl.EmailAddress;
+                this.activationFailure.CallLicenseManager += new ActivationFailure.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationSuccess.CallLicenseManager += new ActivationSuccess.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationTrialExpired.CallLicenseManager += new ActivationTrialExpired.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationTrialInProgress.CallLicenseManager += new ActivationTrialInProgress.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationUpgradeNeeded.CallLicenseManager += new ActivationUpgradeNeeded.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationLimitReached.CallLicenseManager += new ActivationLimitReached.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationNoLicense.CallLicenseManager += new ActivationNoLicense.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.deactivationSuccess.CallLicenseManager += new DeactivationSuccess.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+            }
+            catch
+            {
+            }
+        }
+
+        private void DetachEventHandlers()
+        {
+            try
+            {
+                this.activationFailure.CallLicenseManager -= new ActivationFailure.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationSuccess.CallLicenseManager -= new ActivationSuccess.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationTrialExpired.CallLicenseManager -= new ActivationTrialExpired.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationTrialInProgress.CallLicenseManager -= new ActivationTrialInProgress.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationUpgradeNeeded.CallLicenseManager -= new ActivationUpgradeNeeded.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationLimitReached.CallLicenseManager -= new ActivationLimitReached.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.activationNoLicense.CallLicenseManager -= new ActivationNoLicense.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+                this.deactivationSuccess.CallLicenseManager -= new DeactivationSuccess.CallLicenseManagerDelegate(this.LicenseManager_OnCallLicenseManager);
+            }
+            catch
+            {
+            }
+        }
+
+        public void CheckLicense(string _ProductId)
+        {
+        }
+
+        public void CheckLicense(string _ProductId, string _LicenseFilePath)
+        {
+        }
+
+        private bool DecryptBytes(byte[] KeyArray, byte[] Buffer)
+        {
+            bool flag;
+            try
+            {
+                RSACryptoServiceProvider key = new RSACryptoServiceProvider();
+                key.FromXmlString(KeyArray.ToString());
+                byte[] bytes = Encoding.UTF8.GetBytes("<RSAKeyValue><Modulus>yv2NqpOgSNcnq3UX9H7OC5+pJJ//Kf8OgILqI5Y8nrebAuTHHt2i/vkJ29gj+o/mKn3kZDconCH8KOhR2hqDC09fzJM2nUq87Pdb3w8FQm2/BTh4z56duppitam3k76DxE24aFu+x/HusbGIFxelUUWeVZgZJJjK5kJAOqNlQaE=</Modulus><Exponent>AQAB</Exponent></RSAKeyValue>");
+                byte[] buffer = key.Decrypt(bytes, false);
+                if (buffer.Length != KeyArray.Length)
+                {
+                    return false;
+                }
+                for (int i = 0; i < KeyArray.Length; i++)
+                {
+                    if (KeyArray[i] != buffer[i])
+                    {
+                        return false;
+                    }
+                }
+                flag = true;
+            }
+            catch
+            {
+                flag = false;
+            }
+            return flag;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            try
+            {
+                base.Dispose(disposing);
+                if (disposing && (this.components != null))
+                {
+                    this.components.Dispose();
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        private byte[] EncryptLicense()
+        {
+            byte[] buffer;
+            try
+            {
+                MemoryStream input = new MemoryStream();
+                input.Write(BitConverter.GetBytes(this.trialDaysLeft), 0, 4);
+                input.Write(BitConverter.GetBytes((int) this.licenseType), 0, 4);
+                input.Write(BitConverter.GetBytes((int) this.licenseResult), 0, 4);
+                input.Write(BitConverter.GetBytes(TrialPeriodValue), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes((double) ProductVersionValue.Major), 0, 8);
+                input.Write(BitConverter.GetBytes((double) ProductVersionValue.Minor), 0, 8);
+                input.Write(BitConverter.GetBytes((double) ProductVersionValue.Build), 0, 8);
+                input.Write(BitConverter.GetBytes((double) ProductVersionValue.Revision), 0, 8);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(Encoding.ASCII.GetBytes(ProductIdValue.PadRight(20, '\0')), 0, 20);
+                input.Write(Encoding.ASCII.GetBytes(this.licenseOwner.PadRight(0x100, '\0')), 0, 0x100);
+                input.Write(Encoding.ASCII.GetBytes(this.licenseData.PadRight(0x10000, '\0')), 0, 0x10000);
+                byte[] bytes = new UTF8Encoding().GetBytes(XmlPrivateKey.PrivateKey);
+                SHA1Managed managed = new SHA1Managed();
+                byte[] key = managed.ComputeHash(bytes);
+                buffer = input.ToArray();
+                for (int i = 0; i < buffer.Length; i++)
+                {
+                    for (int j = 0; j < key.Length; j++)
+                    {
+                        buffer[i] = (byte) (buffer[i] ^ key[j]);
+                    }
+                }
+            }
+            catch
+            {
+                buffer = null;
+            }
+            return buffer;
+        }
+
+        private byte[] EncryptLicenseDay(DateTime _DateTime)
+        {
+            byte[] buffer;
+            try
+            {
+                MemoryStream input = new MemoryStream();
+                input.Write(BitConverter.GetBytes(_DateTime.DayOfYear), 0, 4);
+                input.Write(BitConverter.GetBytes(_DateTime.Month), 0, 4);
+                input.Write(BitConverter.GetBytes(_DateTime.Year), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(Encoding.ASCII.GetBytes(ProductIdValue.PadRight(20, '\0')), 0, 20);
+                input.Write(Encoding.ASCII.GetBytes(this.licenseOwner.PadRight(0x100, '\0')), 0, 0x100);
+                input.Write(Encoding.ASCII.GetBytes(this.licenseData.PadRight(0x10000, '\0')), 0, 0x10000);
+                byte[] bytes = new UTF8Encoding().GetBytes(XmlPrivateKey.PrivateKey);
+                SHA1Managed managed = new SHA1Managed();
+                byte[] key = managed.ComputeHash(bytes);
+                buffer = input.ToArray();
+                for (int i = 0; i < buffer.Length; i++)
+                {
+                    for (int j = 0; j < key.Length; j++)
+                    {
+                        buffer[i] = (byte) (buffer[i] ^ key[j]);
+                    }
+                }
+            }
+            catch
+            {
+                buffer = null;
+            }
+            return buffer;
+        }
+
+        private byte[] EncryptLicenseNumber(int _PercentageRemaining)
+        {
+            byte[] buffer;
+            try
+            {
+                MemoryStream input = new MemoryStream();
+                input.Write(BitConverter.GetBytes(_PercentageRemaining), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(Encoding.ASCII.GetBytes(ProductIdValue.PadRight(20, '\0')), 0, 20);
+                input.Write(Encoding.ASCII.GetBytes(this.licenseOwner.PadRight(0x100, '\0')), 0, 0x100);
+                input.Write(Encoding.ASCII.GetBytes(this.licenseData.PadRight(0x10000, '\0')), 0, 0x10000);
+                byte[] bytes = new UTF8Encoding().GetBytes(XmlPrivateKey.PrivateKey);
+                SHA1Managed managed = new SHA1Managed();
+                byte[] key = managed.ComputeHash(bytes);
+                buffer = input.ToArray();
+                for (int i = 0; i < buffer.Length; i++)
+                {
+                    for (int j = 0; j < key.Length; j++)
+                    {
+                        buffer[i] = (byte) (buffer[i] ^ key[j]);
+                    }
+                }
+            }
+            catch
+            {
+                buffer = null;
+            }
+            return buffer;
+        }
+
+        private byte[] EncryptProductNameAndVersion(StringBuilder _ProductInformation)
+        {
+            byte[] buffer;
+            try
+            {
+                MemoryStream input = new MemoryStream();
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(BitConverter.GetBytes(0), 0, 4);
+                input.Write(Encoding.ASCII.GetBytes(ProductIdValue.PadRight(20, '\0')), 0, 20);
+                input.Write(Encoding.ASCII.GetBytes(this.licenseOwner.PadRight(0x100, '\0')), 0, 0x100);
+                input.Write(Encoding.ASCII.GetBytes(this.licenseData.PadRight(0x10000, '\0')), 0, 0x10000);
+                byte[] bytes = new UTF8Encoding().GetBytes(XmlPrivateKey.PrivateKey);
+                SHA1Managed managed = new SHA1Managed();
+                byte[] key = managed.ComputeHash(bytes);
+                buffer = input.ToArray();
+                for (int i = 0; i < buffer.Length; i++)
+                {
+                    for (int j = 0; j < key.Length; j++)
+                    {
+                        buffer[i] = (byte) (buffer[i] ^ key[j]);
+                    }
+                }
+            }
+            catch
+            {
+                buffer = null;
+            }
+            return buffer;
+        }
+
+        public static string GetMacAddress()
+        {
+            string mac = string.Empty;
+            try
+            {
+                foreach (NetworkInterface networkInterface in NetworkInterface.GetAllNetworkInterfaces())
+                {
+                    if ((networkInterface.OperationalStatus == OperationalStatus.Up) && (networkInterface.NetworkInterfaceType != NetworkInterfaceType.Loopback))
+                    {
+                        byte[] bytes = networkInterface.GetPhysicalAddress().GetAddressBytes();
+                        StringBuilder builder = new StringBuilder();
+                        for (int i = 0; i < bytes.Length; i++)
+                        {
+                            if (i > 0)
+                            {
+                                builder.Append(':');
+                            }
+                            builder.Append(bytes[i].ToString("X2"));
+                        }
+                        mac = builder.ToString();
+                        break;
+                    }
+                }
+            }
+            catch
+            {
+            }
+            return mac;
+        }
+
+        public static bool IsMacAddressExistent(string _Address)
+        {
+            NetworkInterface[] allNetworkInterfaces = NetworkInterface.GetAllNetworkInterfaces();
+            for (int i = 0; i < allNetworkInterfaces.Length; i++)
+            {
+                if ((allNetworkInterfaces[i].NetworkInterfaceType == NetworkInterfaceType.Ethernet) && allNetworkInterfaces[i].Description.Contains("eth"))
+                {
+                    PhysicalAddress address = allNetworkInterfaces[i].GetPhysicalAddress();
+                    byte[] bytes = address.GetAddressBytes();
+                    string remaining = _Address;
+                    bool matches = bytes.Length > 0;
+                    for (int j = 0; (j < bytes.Length) && matches; j++)
+                    {
+                        if ((remaining == null) || (remaining.Length < 2) || !bytes[j].ToString("X2").Equals(remaining.Substring(0, 2), StringComparison.OrdinalIgnoreCase))
+                        {
+                            matches = false;
+                        }
+                        else if (j < (bytes.Length - 1))
+                        {
+                            remaining = (remaining.Length > 3) ? remaining.Substring(3) : string.Empty;
+                        }
+                    }
+                    if (matches)
+                    {
+                        return true;
+                    }
+                }
+            }
+            return false;
+        }
+
+        private void LicenseManager_OnCallLicenseManager(object sender, ActivationCompletedEventArgs e)
+        {
+            this.licenseType = e.LicenseType;
+            switch (e.LicenseResult)
+            {
+                case LicenseResult.SuccessfullyActivated:
+                    this.shouldExit = true;
+                    this.licenseResult = LicenseResult.SuccessfullyActivated;
+                    this.SuccessfullyActivated();
+                    return;
+            }
+        }
+
+        private void LicenseManager_OnUploadProgressChanged(object sender, UploadProgressChangedEventArgs e)
+        {
+            try
+            {
+                this.activateControl.UploadProgressBar.Maximum = (int) e.TotalBytesToSend;
+                this.activateControl.UploadProgressBar.Value = (int) e.BytesSent;
+                this.activateControl.UploadProgressBar.Update();
+            }
+            catch (Exception exception)
+            {
+                Debug.WriteLine(exception.Message);
+            }
+        }
+
+        public void ShowDialog()
+        {
+            try
+            {
+                GC.WaitForPendingFinalizers();
+                this.CentralController();
+            }
+            catch
+            {
+            }
+        }
+
+        public DialogResult ShowLicenseAgreement()
+        {
+            return DialogResult.OK;
+        }
+
+        private void CentralController()
+        {
+            do
+            {
+                switch (this.licenseResult)
+                {
+                    case LicenseResult.SuccessfullyActivated:
+                        this.ShowSuccessForm();
+                        break;
+
+                    case LicenseResult.SuccessfullyDeactivated:
+                        this.ShowDeactivationSuccessForm();
+                        break;
+
+                    case LicenseResult.ActiveTrialInProgress:
+                        this.TrialInProgress();
+                        break;
+
+                    case LicenseResult.ActiveTrialRegistered:
+                        this.TrialInProgress();
+                        break;
+
+                    case LicenseResult.MaximumActivations:
+                        this.ShowActivationLimitReachedForm();
+                        break;
+
+                    case LicenseResult.ActivationFailed:
+                        this.ShowActivationFailure();
+                        break;
+
+                    case LicenseResult.TrialExpired:
+                        this.ShowTrialExpired();
+                        break;
+
+                    case LicenseResult.NullActivationObject:
+                        this.ShowActivationNoLicense();
+                        break;
+
+                    case LicenseResult.ActivationWindowFailed:
+                        this.ShowActivationWindow();
+                        if (this.licenseType == LicenseType.TrialLicense)
+                        {
+                            Version version2 = new Version(ProductVersionValue.Major, ProductVersionValue.Minor, ProductVersionValue.Build);
+                            if (!version2.Equals(new Version(this.currentVersion.Major, this.currentVersion.Minor, this.currentVersion.Build)))
+                            {
+                                this.TrialUpgradeNeeded();
+                            }
+                        }
+                        break;
+
+                    default:
+                        throw new Exception(this.licenseResult + " is an unknown case.");
+                }
+            }
+            while (this.licenseDialogRequired && this.licenseUpgradeRequired);
+        }
+
+        private void ShowActivationFailure()
+        {
+            try
+            {
+                this.activationFailure = new ActivationFailure(this.act, this.licenseType);
+                this.activationFailure.ShowDialog();
+            }
+            catch
+            {
+            }
+        }
+
+        private void ShowActivationLimitReachedForm()
+        {
+            try
+            {
+                this.activationLimitReached = new ActivationLimitReached(this.act, this.licenseType);
+                this.activationLimitReached.ShowDialog();
+            }
+            catch
+            {
+            }
+        }
+
+        private void ShowActivationNoLicense()
+        {
+            try
+            {
+                this.activationNoLicense = new ActivationNoLicense();
+                this.activationNoLicense.ShowDialog();
+            }
+            catch
+            {
+            }
+        }
+
+        private void ShowActivationWindow()
+        {
+            this.shouldExit = true;
+            this.licenseActivator = new LicenseActivator();
+            this.licenseUpgradeRequired = true;
+        }
+
+        private void ShowDeactivationSuccessForm()
+        {
+            try
+            {
+                this.deactivationSuccess.ShowDialog();
+            }
+            catch
+            {
+            }
+        }
+
+        private void ShowSuccessForm()
+        {
+            try
+            {
+                this.licenseDialogRequired = true;
+                this.licenseUpgradeRequired = false;
+                this.activationSuccess = new ActivationSuccess(this.act, this.licenseType);
+                this.activationSuccess.ShowDialog();
+            }
+            catch
+            {
+            }
+        }
+
+        private void ShowTrialExpired()
+        {
+            try
+            {
+                this.activationTrialExpired = new ActivationTrialExpired(this.act, this.licenseType);
+                this.activationTrialExpired.ShowDialog();
+            }
+            catch
+            {
+            }
+        }
+
+        private void SuccessfullyActivated()
+        {
+            this.ShowSuccessForm();
+        }
+
+        private void TrialInProgress()
+        {
+            try
+            {
+                this.activationTrialInProgress = new ActivationTrialInProgress(this.act, this.licenseType);
+                this.activationTrialInProgress.ShowDialog();
+            }
+            catch
+            {
+            }
+        }
+
+        private void TrialUpgradeNeeded()
+        {
+            try
+            {
+                this.activationUpgradeNeeded = new ActivationUpgradeNeeded(this.act, this.licenseType);
+                this.activationUpgradeNeeded.ShowDialog();
+            }
+            catch
+            {
+            }
+        }
+
+        public bool ShouldExit
+        {
+            get
+            {
+                return this.shouldExit;
+            }
+            set
+            {
+                this.shouldExit = value;
+            }
+        }
+
+        public bool LicenseDialogRequired
+        {
+            get
+            {
+                return this.licenseDialogRequired;
+            }
+            set
+            {
+                this.licenseDialogRequired = value;
+            }
+        }
+
+        public bool TrialExpired
+        {
+            get
+            {
+                return this.trialExpired;
+            }
+            set
+            {
+                this.trialExpired = value;
+            }
+        }
+
+        public bool LicenseUpgradeRequired
+        {
+            get
+            {
+                return this.licenseUpgradeRequired;
+            }
+            set
+            {
+                this.licenseUpgradeRequired = value;
+            }
+        }
+
+        public static string ProductName
+        {
+            get
+            {
+                return ProductNameValue;
+            }
+            set
+            {
+                ProductNameValue = value;
+            }
+        }
+
+        public static string ProductId
+        {
+            get
+            {
+                return ProductIdValue;
+            }
+            set
+            {
+                ProductIdValue = value;
+            }
+        }
+
+        public static Version ProductVersion
+        {
+            get
+            {
+                return ProductVersionValue;
+            }
+        }
+
+        public static int TrialPeriod
+        {
+            get
+            {
+                return TrialPeriodValue;
+            }
+            set
+            {
+                TrialPeriodValue = value;
+            }
+        }
+
+        public int TrialDaysLeft
+        {
+            get
+            {
+                return this.trialDaysLeft;
+            }
+            set
+            {
+                this.trialDaysLeft = value;
+            }
+        }
+
+        public bool PrivateEnabled { get; set; }
+
+        public bool TrialEnabled { get; set; }
+
+        public bool FullEnabled { get; set; }
+
+        public LicenseType LicenseType
+        {
+            get
+            {
+                return this.licenseType;
+            }
+            set
+            {
+                this.licenseType = value;
+            }
+        }
+
+        public LicenseResult LicenseResult
+        {
+            get
+            {
+                return this.licenseResult;
+            }
+            set
+            {
+                this.licenseResult = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,237 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.ComponentModel;
+using System.Windows.Forms;
+using ZALVATRA.ProductManager.Licensing;
+
+namespace ZALVATRA.ProductManager.Update
+{
+    /**
+     * <summary>
+     * Download Files through a background thread (async).
+     * </summary>
+     */
+    [DefaultEvent("OnDownloadFileCompleted")]
+    public partial class UpdateDownloader : Component
+    {
+        /// <summary>
+        /// Parameterless constructor, for use when the downloader is created in code rather than
+        /// placed on a designer surface.
+        /// </summary>
+        public UpdateDownloader()
+        {
+        }
+
+        /// <summary>
+        /// Constructor for designer use, which hands in the container that owns this component.
+        /// </summary>
+        public UpdateDownloader(IContainer container)
+        {
+        }
+
+        /// <summary>
+        /// Files to fetch. A DownloadItem is the same type that
+        /// UpdateSearcherEventArgs.DownloadItemList carries, so a search result's list can be
+        /// passed on to DownloadAsync.
+        /// </summary>
+        private List<DownloadItem> m_DownloadItemList;
+
+        /// <summary>
+        /// Kept as a plain object, so nothing here fixes which thread or context the events are
+        /// raised on.
+        /// </summary>
+        private object m_AsyncOperation = null;
+
+        private string m_TargetDir = null;
+
+        /// <summary>
+        /// Run flag. It starts false, so a new downloader has no download in progress.
+        /// </summary>
+        private bool m_Running = false;
+
+        /// <summary>
+        /// Starts null and is typed WebClient. A WebClient handles one asynchronous operation at a
+        /// time.
+        /// </summary>
+        private WebClient m_WebClient = null;
+
+        /// <summary>
+        /// Backing delegates for the three events. Their add and remove accessors are written out,
+        /// so subscribers are held in these fields.
+        /// </summary>
+        private UpdateDownloader.DownloadFileStartedEventHandler m_OnDownloadFileStarted;
+
+        private UpdateDownloader.DownloadFileCompletedEventHandler m_OnDownloadFileCompleted;
+
+        /// <summary>
+        /// Uses the framework's DownloadProgressChangedEventHandler type, so handlers receive the
+        /// WebClient's progress arguments for a single file.
+        /// </summary>
+        private DownloadProgressChangedEventHandler m_OnDownloadFileProgressChanged;
+
+        private IContainer components;
+
+        public bool IsBusy
+        {
+            get
+            {
+                return true;
+            }
+        }
+
+        /// <summary>
+        /// This event occurs when the file
+        /// download has begun.
+        /// </summary>
+        public event UpdateDownloader.DownloadFileStartedEventHandler OnDownloadFileStarted
+        {
+            add
+            {
+            }
+            remove
+            {
+            }
+        }
+
+        /// <summary>
+        /// This event occurs when the file
+        /// was completely downloaded.
+        /// </summary>
+        public event UpdateDownloader.DownloadFileCompletedEventHandler OnDownloadFileCompleted
+        {
+            add
+            {
+            }
+            remove
+            {
+            }
+        }
+
+        /// <summary>
+        /// This event occurs when the progress of
+        /// the single file download changes.
+        /// </summary>
+        public event DownloadProgressChangedEventHandler OnDownloadFileProgressChanged
+        {
+            add
+            {
+            }
+            remove
+            {
+            }
+        }
+
+        /// <summary>
+        /// Takes the list of items, the directory to save them to and a caller token.
+        /// UpdateDownloaderEventArgs has a matching UserToken property.
+        /// </summary>
+        public void DownloadAsync(List<DownloadItem> _DownloadItemList, string _TargetDir, object _UserToken)
+        {
+        }
+
+        /// <summary>
+        /// Counterpart to DownloadAsync. UpdateDownloaderEventArgs.Cancelled carries whether a run
+        /// was cancelled.
+        /// </summary>
+        public void CancelAsyncDownload()
+        {
+        }
+
+        /// <summary>
+        /// Function to raise the OnDownloadFileStarted event.
+        /// </summary>
+        /// <param name="index">Index of current download</param>
+        private void RaiseDownloadFileStarted(int index)
+        {
+        }
+
+        /// <summary>
+        /// Function to raise the OnDownloadFileProgressChanged event.
+        /// </summary>
+        /// <param name="sender">caller</param>
+        /// <param name="e">DownloadProgressChangedEventArgs</param>
+        private void RaiseDownloadFileProgressChanged(object sender, DownloadProgressChangedEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Triggered when a file was completly downloaded.
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void webClient_OnDownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+        }
+
+        private void InitializeComponent()
+        {
+        }
+    }
+
+    /**
+     * <summary>
+     * EventArgs for the file download (async)
+     * </summary>
+     */
+    public class UpdateDownloaderEventArgs : EventArgs
+    {
+        /// <summary>
+        /// Error, Cancelled and UserToken follow the shape of the framework's
+        /// AsyncCompletedEventArgs, but this type derives from EventArgs directly.
+        /// </summary>
+        private Exception m_Error;
+
+        private bool m_Cancelled;
+
+        private object m_UserToken;
+
+        /// <summary>
+        /// Get or Set an exception that occured
+        /// while the background-thread was downloading the updates.
+        /// </summary>
+        public Exception Error
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        /// <summary>
+        /// Get or Set a user defined token object.
+        /// </summary>
+        public object UserToken
+        {
+            get
+            {
+                return null;
+            }
+            set
+            {
+            }
+        }
+
+        /// <summary>
+        /// Get or Set whether the thread download the
+        /// files was canceled.
+        /// </summary>
+        public bool Cancelled
+        {
+            get
+            {
+                return true;
+            }
+            set
+            {
+            }
+        }
+    }
+}
