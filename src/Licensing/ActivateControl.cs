@@ -24,6 +24,8 @@ namespace ZALVATRA.ProductManager.Licensing
 		private System.Windows.Forms.Button ButtonBack;
 		private System.Windows.Forms.Button ButtonCancel;
 		private System.Windows.Forms.ProgressBar ProgressBarActivation;
+		private System.Windows.Forms.TextBox TextBoxUserName;
+		private System.Windows.Forms.TextBox TextBoxEmailAddress;
 
     private MethodInvoker m_OnContinueClicked;
     private MethodInvoker m_OnBackClicked;
@@ -53,6 +55,18 @@ namespace ZALVATRA.ProductManager.Licensing
     public ProgressBar Progress
     {
       get { return null; }
+    }
+
+    public string UserName
+    {
+      get { return TextBoxUserName.Text; }
+      set { TextBoxUserName.Text = value; }
+    }
+
+    public string EmailAddress
+    {
+      get { return TextBoxEmailAddress.Text; }
+      set { TextBoxEmailAddress.Text = value; }
     }
 
     protected override void Dispose( bool disposing )

@@ -15,6 +15,8 @@ namespace ZALVATRA.ProductManager.Licensing
   {
     #region variables
     private System.ComponentModel.IContainer components = null;
+    private string m_Referrer;
+    private License m_LicenseInformation = new License();
     #endregion
 
     #region Constructor code
@@ -28,6 +30,41 @@ namespace ZALVATRA.ProductManager.Licensing
     static Activation()
     {
       StaticProtect.Initialize();
+    }
+    #endregion
+
+    #region Properties
+    public string Referrer
+    {
+      get { return m_Referrer; }
+      set { m_Referrer = value; }
+    }
+
+    /// <summary>
+    /// The licence that the activation screens work on.
+    /// </summary>
+    public License LicenseInformation
+    {
+      get { return m_LicenseInformation; }
+      set { m_LicenseInformation = value; }
+    }
+    #endregion
+
+    #region Screen holder
+    /// <summary>
+    /// Shows _Screen as the only content of _Holder (a new Activation form when none is given),
+    /// modally, and returns the DialogResult that the form closed with.
+    /// </summary>
+    internal static DialogResult ShowScreen(Activation _Holder, Control _Screen)
+    {
+      if (_Holder == null)
+        _Holder = new Activation();
+      _Holder.Controls.Clear();
+      _Holder.ClientSize = _Screen.Size;
+      _Holder.Controls.Add(_Screen);
+      DialogResult result = _Holder.ShowDialog();
+      _Holder.Controls.Remove(_Screen);
+      return result;
     }
     #endregion
 

@@ -14,6 +14,7 @@ namespace ZALVATRA.ProductManager.Licensing
     private object m_UserToken = null;
     private bool m_Cancelled = false;
     private LicenseResult m_LicenseResult;
+    private LicenseType m_LicenseType;
     private int m_TrialDaysLeft;
     private System.Version m_PurchasedVersion = null;
     private string m_ServerResponse = null;
@@ -69,6 +70,15 @@ namespace ZALVATRA.ProductManager.Licensing
       // the same result.
       get { return StaticProtect.m_LicenseResult; }
       set { }
+    }
+
+		/// <summary>
+		/// The license type that the activation was requested for.
+		/// </summary>
+    public LicenseType LicenseType
+    {
+      get { return m_LicenseType; }
+      set { m_LicenseType = value; }
     }
 
 		/// <summary>

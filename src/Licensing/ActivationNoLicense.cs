@@ -35,6 +35,32 @@ namespace ZALVATRA.ProductManager.Licensing
 			StaticProtect.Initialize();
 		}
 
+		#region Activation holder
+		public delegate void CallLicenseManagerDelegate(object sender, ActivationCompletedEventArgs e);
+
+		public event CallLicenseManagerDelegate CallLicenseManager;
+
+		private Activation m_Activation;
+		private LicenseType m_LicenseType;
+
+		/// <summary>
+		/// Creates the screen for the Activation form that holds it when it is shown.
+		/// </summary>
+		public ActivationNoLicense(Activation _Activation, LicenseType _LicenseType) : this()
+		{
+			m_Activation = _Activation;
+			m_LicenseType = _LicenseType;
+		}
+
+		/// <summary>
+		/// Shows the screen in its Activation form and returns the form's DialogResult.
+		/// </summary>
+		public DialogResult ShowDialog()
+		{
+			return Activation.ShowScreen(m_Activation, this);
+		}
+		#endregion
+
 		#region Properties
 		public string LicenseKey
 		{

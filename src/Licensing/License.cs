@@ -14,6 +14,8 @@ namespace ZALVATRA.ProductManager.Licensing
 		private System.String m_MacAddress = null;
 		private System.Byte[] m_HashKey = null;
 		private LicenseType m_LicenseType;
+		private System.String m_UserName = null;
+		private System.String m_eMail = null;
 		#endregion
 
 		#region Constructor Code
@@ -72,6 +74,18 @@ namespace ZALVATRA.ProductManager.Licensing
 		{
 			get { return "";}
 			set { }
+		}
+
+		public System.String UserName
+		{
+			get { return m_UserName;}
+			set { m_UserName = value;}
+		}
+
+		public System.String eMail
+		{
+			get { return m_eMail;}
+			set { m_eMail = value;}
 		}
 
 		public System.Byte[] HashKey

@@ -2,6 +2,8 @@ namespace ZALVATRA.ProductManager.Licensing
 {
 	using System;
 
+	public delegate void LicenseChangedEventHandler(object sender, LicenseChangedEventArgs e);
+
 	/// <summary>
 	/// Event argument class for license changed event.
 	/// <p>This event is thrown when a the license check results in a "new"

@@ -2,6 +2,8 @@ namespace ZALVATRA.ProductManager.Licensing
 {
 	using System;
 
+	public delegate void LicenseCheckedEventHandler(object sender, LicenseCheckedEventArgs e);
+
 	/// <summary>
 	/// Event argument for license checked event.
 	/// <p>This is the event that is fired when the security

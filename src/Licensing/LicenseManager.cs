@@ -457,9 +457,9 @@ namespace ZALVATRA.ProductManager.Licensing
             this.licenseType = e.LicenseType;
             switch (e.LicenseResult)
             {
-                case LicenseResult.SuccessfullyActivated:
+                case LicenseResult.Allowed:
                     this.shouldExit = true;
-                    this.licenseResult = LicenseResult.SuccessfullyActivated;
+                    this.licenseResult = LicenseResult.Allowed;
                     this.SuccessfullyActivated();
                     return;
             }
@@ -469,9 +469,9 @@ namespace ZALVATRA.ProductManager.Licensing
         {
             try
             {
-                this.activateControl.UploadProgressBar.Maximum = (int) e.TotalBytesToSend;
-                this.activateControl.UploadProgressBar.Value = (int) e.BytesSent;
-                this.activateControl.UploadProgressBar.Update();
+                this.activateControl.Progress.Maximum = (int) e.TotalBytesToSend;
+                this.activateControl.Progress.Value = (int) e.BytesSent;
+                this.activateControl.Progress.Update();
             }
             catch (Exception exception)
             {
@@ -502,7 +502,7 @@ namespace ZALVATRA.ProductManager.Licensing
             {
                 switch (this.licenseResult)
                 {
-                    case LicenseResult.SuccessfullyActivated:
+                    case LicenseResult.Allowed:
                         this.ShowSuccessForm();
                         break;
 
@@ -510,7 +510,7 @@ namespace ZALVATRA.ProductManager.Licensing
                         this.ShowDeactivationSuccessForm();
                         break;
 
-                    case LicenseResult.ActiveTrialInProgress:
+                    case LicenseResult.TrialInProgress:
                         this.TrialInProgress();
                         break;
 
@@ -518,7 +518,7 @@ namespace ZALVATRA.ProductManager.Licensing
                         this.TrialInProgress();
                         break;
 
-                    case LicenseResult.MaximumActivations:
+                    case LicenseResult.ActivationLimitReached:
                         this.ShowActivationLimitReachedForm();
                         break;
 
@@ -530,13 +530,13 @@ namespace ZALVATRA.ProductManager.Licensing
                         this.ShowTrialExpired();
                         break;
 
-                    case LicenseResult.NullActivationObject:
+                    case LicenseResult.NoLicense:
                         this.ShowActivationNoLicense();
                         break;
 
-                    case LicenseResult.ActivationWindowFailed:
+                    case LicenseResult.LicenseUpgradeRequired:
                         this.ShowActivationWindow();
-                        if (this.licenseType == LicenseType.TrialLicense)
+                        if (this.licenseType == LicenseType.Trial)
                         {
                             Version version2 = new Version(ProductVersionValue.Major, ProductVersionValue.Minor, ProductVersionValue.Build);
                             if (!version2.Equals(new Version(this.currentVersion.Major, this.currentVersion.Minor, this.currentVersion.Build)))

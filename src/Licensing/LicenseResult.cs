@@ -35,6 +35,9 @@ namespace ZALVATRA.ProductManager.Licensing
         NoLicense = 3,
         ActivationLimitReached = 4,
         TrialExpired = 5,
-        TrialInProgress = 6
+        TrialInProgress = 6,
+        SuccessfullyDeactivated = 7,
+        ActivationFailed = 8,
+        ActiveTrialRegistered = 9
     }
 }

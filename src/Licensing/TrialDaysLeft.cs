@@ -111,10 +111,10 @@ namespace ZALVATRA.ProductManager.Licensing
             this.trialTimeLeftTitle.Name = "trialTimeLeftTitle";
             // menuPanel
             resources.ApplyResources(this.menuPanel, "menuPanel");
-            this.menuPanel.BackColor2 = System.Drawing.SystemColors.ActiveCaption;
+            this.menuPanel.EndColor = System.Drawing.SystemColors.ActiveCaption;
             this.menuPanel.BackgroundImage = null;
             this.menuPanel.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
-            this.menuPanel.Location2 = new System.Drawing.Point(1, 72);
+            this.menuPanel.Location = new System.Drawing.Point(1, 72);
             this.menuPanel.Name = "menuPanel";
             // pictureBoximage
             resources.ApplyResources(this.pictureBoximage, "pictureBoximage");

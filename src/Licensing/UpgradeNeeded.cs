@@ -109,10 +109,10 @@ namespace ZALVATRA.ProductManager.Licensing
             this.MenuPanel.Controls.Add(this.menuPanel);
             this.MenuPanel.Name = "MenuPanel";
             resources.ApplyResources(this.menuPanel, "menuPanel");
-            this.menuPanel.BackColor2 = SystemColors.ActiveCaption;
+            this.menuPanel.EndColor = SystemColors.ActiveCaption;
             this.menuPanel.BackgroundImage = null;
             this.menuPanel.BackgroundImageLayout = ImageLayout.None;
-            this.menuPanel.Location2 = new Point(1, 72);
+            this.menuPanel.Location = new Point(1, 72);
             this.menuPanel.Name = "menuPanel";
             resources.ApplyResources(this.pictureBoximage, "pictureBoximage");
             this.pictureBoximage.Name = "pictureBoximage";

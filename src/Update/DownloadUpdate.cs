@@ -70,11 +70,11 @@ namespace ZALVATRA.ProductManager.Update
             resources.ApplyResources(this.gradientPanel1, "gradientPanel1");
             this.gradientPanel1.Name = "gradientPanel1";
             resources.ApplyResources(this.gradientPanel2, "gradientPanel2");
-            this.gradientPanel2.BackColor2 = SystemColors.ActiveCaption;
+            this.gradientPanel2.EndColor = SystemColors.ActiveCaption;
             this.gradientPanel2.BackgroundImage = null;
             this.gradientPanel2.BackgroundImageLayout = ImageLayout.None;
             this.gradientPanel2.Controls.Add(this.downloadUpdateLbl);
-            this.gradientPanel2.Location2 = new Point(0, 72);
+            this.gradientPanel2.Location = new Point(0, 72);
             this.gradientPanel2.Name = "gradientPanel2";
             resources.ApplyResources(this.downloadUpdateLbl, "downloadUpdateLbl");
             this.downloadUpdateLbl.Name = "downloadUpdateLbl";

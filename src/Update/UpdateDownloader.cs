@@ -15,6 +15,10 @@ namespace ZALVATRA.ProductManager.Update
     [DefaultEvent("OnDownloadFileCompleted")]
     public partial class UpdateDownloader : Component
     {
+        public delegate void DownloadFileStartedEventHandler(object sender, DownloadItem e);
+
+        public delegate void DownloadFileCompletedEventHandler(object sender, UpdateDownloaderEventArgs e);
+
         /// <summary>
         /// Parameterless constructor, for use when the downloader is created in code rather than
         /// placed on a designer surface.

@@ -18,6 +18,8 @@ namespace ZALVATRA.ProductManager.Update
     [DefaultEvent("OnUpdateCheckCompleted")]
     public partial class UpdateSearcher : Component
     {
+        public delegate void UpdateCheckCompletedEventHandler(object sender, UpdateSearcherEventArgs e);
+
         /// <summary>
         /// Target of the version.xml request. The second SearchAsync overload takes an explicit Uri
         /// for it.

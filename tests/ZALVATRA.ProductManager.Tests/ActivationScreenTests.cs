@@ -1,0 +1,26 @@
+using System.Windows.Forms;
+using Xunit;
+using ZALVATRA.ProductManager.Licensing;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class ActivationScreenTests
+{
+    [Fact]
+    public void ShowDialogHoldsTheScreenInTheActivationForm()
+    {
+        Activation holder = new Activation();
+        ActivationSuccess screen = new ActivationSuccess(holder, LicenseType.Full);
+        Form shownIn = null;
+        Timer timer = new Timer { Interval = 200 };
+        timer.Tick += delegate
+        {
+            timer.Stop();
+            shownIn = screen.FindForm();
+            holder.DialogResult = DialogResult.OK;
+        };
+        timer.Start();
+        Assert.Equal(DialogResult.OK, screen.ShowDialog());
+        Assert.Same(holder, shownIn);
+    }
+}
