@@ -12,14 +12,11 @@ public class ActivationScreenTests
         Activation holder = new Activation();
         ActivationSuccess screen = new ActivationSuccess(holder, LicenseType.Full);
         Form shownIn = null;
-        Timer timer = new Timer { Interval = 200 };
-        timer.Tick += delegate
+        Ui.WhenIdle(delegate
         {
-            timer.Stop();
             shownIn = screen.FindForm();
             holder.DialogResult = DialogResult.OK;
-        };
-        timer.Start();
+        });
         Assert.Equal(DialogResult.OK, screen.ShowDialog());
         Assert.Same(holder, shownIn);
     }
