@@ -2,6 +2,7 @@ namespace ZALVATRA.ProductManager.Licensing
 {
 	using System;
 	using System.Net;
+	using System.Text;
 	using System.IO.Compression;
 
 	using System.ComponentModel;
@@ -27,6 +28,7 @@ namespace ZALVATRA.ProductManager.Licensing
     private System.Net.WebClient m_WebClient;
     private bool m_IsBusy;
     private object m_UserToken;
+    private LicenseType m_LicenseType;
 		private System.ComponentModel.IContainer components;
     private System.Net.UploadProgressChangedEventHandler m_ActivationProgressChanged;
     private ActivationCompletedEventHandler m_ActivationCompleted;
@@ -38,6 +40,7 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public LicenseActivator() 
     {
+      InitializeComponent();
     }		
 
     /// <summary>
@@ -48,6 +51,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// <param name="container">Container for the control.</param>
     public LicenseActivator(IContainer container)
     {
+      container.Add(this);
+      InitializeComponent();
     }
 
     /// <summary>
@@ -62,21 +67,29 @@ namespace ZALVATRA.ProductManager.Licensing
     #region Properties
     public bool IsBusy
     {
-      get { return true;}
+      get { return m_IsBusy;}
     }
     #endregion
 
     #region Events
     /// <summary>
-    /// Custom add and remove accessors. Handlers passed in are not stored in
+    /// Custom add and remove accessors. Handlers passed in are stored in
     /// m_ActivationProgressChanged.
     /// </summary>
-    public event System.Net.UploadProgressChangedEventHandler OnActivationProgressChanged { add {} remove {} }
+    public event System.Net.UploadProgressChangedEventHandler OnActivationProgressChanged
+    {
+      add { m_ActivationProgressChanged += value; }
+      remove { m_ActivationProgressChanged -= value; }
+    }
 
     /// <summary>
-    /// Handlers passed in are not stored in m_ActivationCompleted.
+    /// Handlers passed in are stored in m_ActivationCompleted.
     /// </summary>
-    public event ActivationCompletedEventHandler OnActivationCompleted { add {} remove {} }
+    public event ActivationCompletedEventHandler OnActivationCompleted
+    {
+      add { m_ActivationCompleted += value; }
+      remove { m_ActivationCompleted -= value; }
+    }
     #endregion
 
     #region Public Methods
@@ -88,10 +101,23 @@ namespace ZALVATRA.ProductManager.Licensing
       string _ProductName, string _ProductId, System.Version _ProductVersion,
       LicenseType _LicenseType, string _LicenseKey, int _TrialPeriod, object _UserToken)
     { 
+      System.Collections.Specialized.NameValueCollection values = new System.Collections.Specialized.NameValueCollection();
+      values.Add("ProductName", _ProductName);
+      values.Add("ProductId", _ProductId);
+      values.Add("ProductVersion", _ProductVersion.ToString());
+      values.Add("LicenseType", ((int)_LicenseType).ToString());
+      values.Add("LicenseKey", _LicenseKey);
+      values.Add("TrialPeriod", _TrialPeriod.ToString());
+
+      m_IsBusy = true;
+      m_UserToken = _UserToken;
+      m_LicenseType = _LicenseType;
+      m_WebClient.UploadValuesAsync(_TargetUri, "POST", values, _UserToken);
     }
 
     public void CancelActivationAsyc()
     {
+      m_WebClient.CancelAsync();
     }
     #endregion
     #endregion
@@ -99,18 +125,61 @@ namespace ZALVATRA.ProductManager.Licensing
     #region Event Handling Code
     private void m_WebClient_UploadProgressChanged(object sender, System.Net.UploadProgressChangedEventArgs e)
     {
-      return;
+      if (m_ActivationProgressChanged != null)
+        m_ActivationProgressChanged(this, e);
 			}
 
+    /// <summary>
+    /// Parses the server's reply, one Name=Value a line (LicenseResult, TrialDaysLeft, PurchasedVersion).
+    /// </summary>
     private void m_WebClient_UploadValuesCompleted(object sender, System.Net.UploadValuesCompletedEventArgs e)
 		{
-      return;
+      ActivationCompletedEventArgs args = new ActivationCompletedEventArgs();
+      args.UserToken = m_UserToken;
+      args.LicenseType = m_LicenseType;
+      args.Cancelled = e.Cancelled;
+      args.Error = e.Error;
+      if (!e.Cancelled && e.Error == null)
+      {
+        try
+        {
+          args.ServerResponse = Encoding.UTF8.GetString(e.Result);
+          foreach (string line in args.ServerResponse.Split('\n'))
+          {
+            string[] pair = line.Trim().Split(new char[] { '=' }, 2);
+            if (pair.Length < 2)
+              continue;
+            switch (pair[0])
+            {
+              case "LicenseResult":
+                args.LicenseResult = (LicenseResult)Enum.Parse(typeof(LicenseResult), pair[1]);
+                break;
+              case "TrialDaysLeft":
+                args.TrialDaysLeft = int.Parse(pair[1]);
+                break;
+              case "PurchasedVersion":
+                args.PurchasedVersion = new System.Version(pair[1]);
+                break;
+            }
+          }
+        }
+        catch (Exception ex)
+        {
+          args.Error = ex;
+        }
+      }
+      m_IsBusy = false;
+      if (m_ActivationCompleted != null)
+        m_ActivationCompleted(this, args);
 		}
     #endregion
     
 		#region Component Designer generated code
     protected override void Dispose( bool disposing )
     {
+      if (disposing && components != null)
+        components.Dispose();
+      base.Dispose(disposing);
     }
 
 		/// <summary> 
@@ -119,6 +188,11 @@ namespace ZALVATRA.ProductManager.Licensing
 		/// </summary>
     private void InitializeComponent()
 		{
+      this.components = new System.ComponentModel.Container();
+      this.m_WebClient = new System.Net.WebClient();
+      this.components.Add(this.m_WebClient);
+      this.m_WebClient.UploadProgressChanged += new System.Net.UploadProgressChangedEventHandler(this.m_WebClient_UploadProgressChanged);
+      this.m_WebClient.UploadValuesCompleted += new System.Net.UploadValuesCompletedEventHandler(this.m_WebClient_UploadValuesCompleted);
 		}
 		#endregion
   }

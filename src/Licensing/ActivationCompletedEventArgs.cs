@@ -40,7 +40,7 @@ namespace ZALVATRA.ProductManager.Licensing
 		public Exception Error
 		{
 			get { return m_Error; }
-			set { }
+			set { m_Error = value; }
 		}
 
     /// <summary>
@@ -49,7 +49,7 @@ namespace ZALVATRA.ProductManager.Licensing
     public object UserToken
     {
       get { return m_UserToken; }
-      set { }
+      set { m_UserToken = value; }
     }
 
 		/// <summary>
@@ -57,8 +57,8 @@ namespace ZALVATRA.ProductManager.Licensing
 		/// </summary>
     public bool Cancelled
     {
-      get { return true; }
-      set { }
+      get { return m_Cancelled; }
+      set { m_Cancelled = value; }
     }
 
 		/// <summary>
@@ -66,10 +66,8 @@ namespace ZALVATRA.ProductManager.Licensing
 		/// </summary>
     public LicenseResult LicenseResult
     {
-      // Returns the process-wide StaticProtect value, not m_LicenseResult, so all instances report
-      // the same result.
-      get { return StaticProtect.m_LicenseResult; }
-      set { }
+      get { return m_LicenseResult; }
+      set { m_LicenseResult = value; }
     }
 
 		/// <summary>
@@ -88,7 +86,7 @@ namespace ZALVATRA.ProductManager.Licensing
     public int TrialDaysLeft
     {
       get { return m_TrialDaysLeft; }
-      set { }
+      set { m_TrialDaysLeft = value; }
     }
 
 		/// <summary>
@@ -97,7 +95,7 @@ namespace ZALVATRA.ProductManager.Licensing
     public System.Version PurchasedVersion
     {
       get { return m_PurchasedVersion; }
-      set { }
+      set { m_PurchasedVersion = value; }
     }
 
 		/// <summary>
@@ -105,8 +103,8 @@ namespace ZALVATRA.ProductManager.Licensing
 		/// </summary>
     public string ServerResponse
     {
-      get { return ""; }
-      set { }
+      get { return m_ServerResponse; }
+      set { m_ServerResponse = value; }
     }
 	}
 }
