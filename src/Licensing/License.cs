@@ -30,8 +30,32 @@ namespace ZALVATRA.ProductManager.Licensing
 		/// Initialize a new license from a license key file (typically obtained from the server).
 		/// </summary>
 		/// <param name="_XmlLicenseFile"></param>
+		/// <exception cref="InvalidLicenseFileException">The file is not a license key file, or its
+		/// HashKey does not match its values.</exception>
 		public License(System.String _XmlLicenseFile)
 		{
+			System.String text = System.IO.File.ReadAllText(_XmlLicenseFile);
+			try
+			{
+				System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+				doc.LoadXml(text);
+				System.Xml.XmlElement root = doc["License"];
+				m_LicenseType = (LicenseType)Enum.Parse(typeof(LicenseType), root["LicenseType"].InnerText);
+				m_LicenseKey = root["LicenseKey"].InnerText;
+				m_ProductNo = root["ProductNumber"].InnerText;
+				System.String version = root["ProductVersion"].InnerText;
+				m_Version = (version.Length == 0) ? null : new System.Version(version);
+				m_MacAddress = root["MacAddress"].InnerText;
+				m_UserName = root["UserName"].InnerText;
+				m_eMail = root["eMail"].InnerText;
+				m_HashKey = Convert.FromBase64String(root["HashKey"].InnerText);
+			}
+			catch (Exception)
+			{
+				throw new InvalidLicenseFileException();
+			}
+			if (Convert.ToBase64String(m_HashKey) != Convert.ToBase64String(ComputeHash()))
+				throw new InvalidLicenseFileException();
 		}
 
 		/// <summary>
@@ -46,34 +70,32 @@ namespace ZALVATRA.ProductManager.Licensing
 		#region Properties
 		public LicenseType LicenseType
 		{
-			// Returns the shared StaticProtect value, not m_LicenseType, so every License reports
-			// the same type.
-			get { return StaticProtect.m_LicensType;}
-			set {  }
+			get { return m_LicenseType;}
+			set { m_LicenseType = value; }
 		}
 
 		public System.String LicenseKey 
 		{
-			get { return "";}
-			set { }
+			get { return m_LicenseKey;}
+			set { m_LicenseKey = value;}
 		}
 	
 		public System.String ProductNumber
 		{
-			get { return "";}
-			set {  }
+			get { return m_ProductNo;}
+			set { m_ProductNo = value;}
 		}
 
 		public System.Version ProductVersion
 		{
-			get { return null;}
-			set { }
+			get { return m_Version;}
+			set { m_Version = value;}
 		}
 
 		public System.String MacAddress
 		{
-			get { return "";}
-			set { }
+			get { return m_MacAddress;}
+			set { m_MacAddress = value;}
 		}
 
 		public System.String UserName
@@ -90,8 +112,8 @@ namespace ZALVATRA.ProductManager.Licensing
 
 		public System.Byte[] HashKey
 		{
-			get { return null;}
-			set { }
+			get { return m_HashKey;}
+			set { m_HashKey = value;}
 		}
       #endregion
 
@@ -101,7 +123,27 @@ namespace ZALVATRA.ProductManager.Licensing
 		/// <returns></returns>
 		public System.String ToXml()
 		{
-			return "";
+			m_HashKey = ComputeHash();
+			System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+			System.Xml.XmlElement root = doc.CreateElement("License");
+			doc.AppendChild(root);
+			System.String[] names = { "LicenseType", "LicenseKey", "ProductNumber", "ProductVersion", "MacAddress", "UserName", "eMail", "HashKey" };
+			System.String[] values = { m_LicenseType.ToString(), m_LicenseKey, m_ProductNo, (m_Version == null) ? "" : m_Version.ToString(),
+				m_MacAddress, m_UserName, m_eMail, Convert.ToBase64String(m_HashKey) };
+			for (int i = 0; i < names.Length; i++)
+				root.AppendChild(doc.CreateElement(names[i])).InnerText = values[i];
+			return doc.OuterXml;
+		}
+
+		/// <summary>
+		/// Hash over the license values, kept in HashKey, so that a key file edited by hand is detected.
+		/// </summary>
+		private System.Byte[] ComputeHash()
+		{
+			System.String values = m_LicenseType + "|" + m_LicenseKey + "|" + m_ProductNo + "|" + m_Version + "|"
+				+ m_MacAddress + "|" + m_UserName + "|" + m_eMail;
+			using (System.Security.Cryptography.SHA256 sha = System.Security.Cryptography.SHA256.Create())
+				return sha.ComputeHash(System.Text.Encoding.UTF8.GetBytes(values));
 		}
   }
 }

@@ -46,10 +46,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public LicenseType LicenseType
     {
-      // Returns the shared StaticProtect value, not m_LicenseType, so it matches every other
-      // LicenseType getter in the assembly.
-      get { return StaticProtect.m_LicensType; }
-      set { }
+      get { return m_LicenseType; }
+      set { m_LicenseType = value; }
     }
 
     /// <summary>
@@ -57,9 +55,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public LicenseResult LicenseResult
     {
-      // Returns the shared StaticProtect value, not m_LicenseResult.
-      get { return StaticProtect.m_LicenseResult; }
-      set { }
+      get { return m_LicenseResult; }
+      set { m_LicenseResult = value; }
     }
 
     /// <summary>
@@ -67,8 +64,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public string LicenseKey
     {
-      get { return "";}
-      set { }
+      get { return m_LicenseKey; }
+      set { m_LicenseKey = value; }
     }
 
     /// <summary>
@@ -76,8 +73,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
 		public bool ShouldExit
 		{
-			get { return true;}
-			set { }
+			get { return m_ShouldExit; }
+			set { m_ShouldExit = value; }
 		}
 
     /// <summary>
@@ -85,8 +82,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public int TrialDaysLeft
     {
-      get { return 0;}
-      set { }
+      get { return m_TrialDaysLeft; }
+      set { m_TrialDaysLeft = value; }
     }
 
     /// <summary>
@@ -94,8 +91,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public bool TrialExpired
     {
-      get { return true;}
-      set { }
+      get { return m_TrialExpired; }
+      set { m_TrialExpired = value; }
     }
 
     /// <summary>
@@ -104,8 +101,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public bool LicenseUpgradeRequired
     {
-      get { return true;}
-      set { }
+      get { return m_UpgradeRequired; }
+      set { m_UpgradeRequired = value; }
     }
 
     /// <summary>
@@ -113,8 +110,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public string ProductId
     {
-      get { return "";}
-      set { }
+      get { return m_ProductId; }
+      set { m_ProductId = value; }
     }
 
     /// <summary>
@@ -122,8 +119,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public string ProductName
     {
-      get { return "";}
-      set { }
+      get { return m_ProductName; }
+      set { m_ProductName = value; }
     }
 
     /// <summary>
@@ -131,10 +128,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public System.Version ProductVersion
     {
-      get { return null;}
-      set
-      {
-      }
+      get { return m_ProductVersion; }
+      set { m_ProductVersion = value; }
     }
 
     /// <summary>
@@ -142,8 +137,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public System.Version PurchasedVersion
     {
-      get { return null;}
-      set { } 
+      get { return m_PurchasedVersion; }
+      set { m_PurchasedVersion = value; } 
     }
     #endregion
   }

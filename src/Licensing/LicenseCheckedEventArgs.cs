@@ -48,9 +48,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public LicenseType LicenseType
     {
-      // Returns the shared StaticProtect value, not m_LicenseType.
-      get { return StaticProtect.m_LicensType; }
-      set { }
+      get { return m_LicenseType; }
+      set { m_LicenseType = value; }
     }
 
     /// <summary>
@@ -58,15 +57,14 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public LicenseResult LicenseResult
     {
-      // Returns the shared StaticProtect value, not m_LicenseResult.
-      get { return StaticProtect.m_LicenseResult; }
-      set { }
+      get { return m_LicenseResult; }
+      set { m_LicenseResult = value; }
     }
 
     public string LicenseKey
     {
-      get { return "";}
-      set { } 
+      get { return m_LicenseKey; }
+      set { m_LicenseKey = value; } 
     }
 
     /// <summary>
@@ -75,8 +73,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public int TrialDaysLeft
     {
-      get { return 0;}
-      set { }
+      get { return m_TrialDaysLeft; }
+      set { m_TrialDaysLeft = value; }
     }
 
     /// <summary>
@@ -84,8 +82,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public bool TrialExpired
     {
-      get { return true;}
-      set { }
+      get { return m_TrialExpired; }
+      set { m_TrialExpired = value; }
     }
 
     /// <summary>
@@ -94,8 +92,8 @@ namespace ZALVATRA.ProductManager.Licensing
 		///</summary>
     public bool LicenseUpgradeRequired
     {
-      get { return true;}
-      set { }
+      get { return m_UpgradeRequired; }
+      set { m_UpgradeRequired = value; }
     }
 
     /// <summary>
@@ -103,8 +101,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public string ProductId
     {
-      get { return "";}
-      set { }
+      get { return m_ProductId; }
+      set { m_ProductId = value; }
     }
 
     /// <summary>
@@ -112,8 +110,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public string ProductName
     {
-      get { return ""; }
-      set { }
+      get { return m_ProductName; }
+      set { m_ProductName = value; }
     }
 
     /// <summary>
@@ -121,8 +119,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public System.Version ProductVersion
     {
-      get { return null;}
-      set { }
+      get { return m_ProductVersion; }
+      set { m_ProductVersion = value; }
     }
 
     /// <summary>
@@ -130,9 +128,8 @@ namespace ZALVATRA.ProductManager.Licensing
     /// </summary>
     public System.Version PurchasedVersion
     {
-      // The only property in this class that returns its own backing field.
-      get { return m_PurchasedVersion;}
-      set { }
+      get { return m_PurchasedVersion; }
+      set { m_PurchasedVersion = value; }
     }
 
 		/// <summary>
@@ -140,8 +137,8 @@ namespace ZALVATRA.ProductManager.Licensing
 		/// </summary>
 		public bool LicenseDialogRequired
 		{
-			get { return true;}
-			set { }
+			get { return m_LicenseDialogRequired; }
+			set { m_LicenseDialogRequired = value; }
 		}
     #endregion
   }
