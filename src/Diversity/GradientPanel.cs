@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 
 namespace ZALVATRA.ProductManager.Diversity
 {
@@ -12,7 +13,7 @@ namespace ZALVATRA.ProductManager.Diversity
     {
 		#region fields
 		/// <summary>
-		/// Starts at 90. The Angle property does not read it.
+		/// Starts at 90 (StartColor at the top, EndColor at the bottom). The Angle property reads it.
 		/// </summary>
 		private int m_wAngle = 90;
 		private Color m_StartColor;
@@ -22,6 +23,7 @@ namespace ZALVATRA.ProductManager.Diversity
 		#region Construction Code
 	public GradientPanel()
 	{
+		InitializeComponent();
 	}
 
 	/// <summary>
@@ -35,38 +37,45 @@ namespace ZALVATRA.ProductManager.Diversity
 		#region properties
 		public System.Int32 Angle
 		{
-			get { return 0;}
-			set { }
+			get { return m_wAngle;}
+			set { m_wAngle = value; Invalidate(); }
 		}
 
 		public Color StartColor
 		{
-			// Reads the shared StaticProtect color, not m_StartColor.
-			get { return StaticProtect.m_FieldColor;}
-			set { }
+			get { return m_StartColor;}
+			set { m_StartColor = value; Invalidate(); }
 		}
 
 		public Color EndColor
 		{
-			// Reads the same shared color as StartColor, so both properties always return the same
-			// value.
-			get { return StaticProtect.m_FieldColor;}
-			set { }
+			get { return m_EndColor;}
+			set { m_EndColor = value; Invalidate(); }
 		}
 		#endregion
 		#region events
   protected override void OnPaint(PaintEventArgs e)
   {
+	if (ClientRectangle.Width > 0 && ClientRectangle.Height > 0)
+	{
+		using (LinearGradientBrush brush = new LinearGradientBrush(ClientRectangle, m_StartColor, m_EndColor, m_wAngle))
+			e.Graphics.FillRectangle(brush, ClientRectangle);
+	}
+	base.OnPaint(e);
   }
 
 #region automatic
   protected override void Dispose(bool disposing)
   {
+	if (disposing && components != null)
+		components.Dispose();
+	base.Dispose(disposing);
   }
 			
 		#region Designer Component Code
 		private void InitializeComponent()
 		{
+			components = new System.ComponentModel.Container();
 		}
 		#endregion
 #endregion
