@@ -31,7 +31,9 @@ namespace ZALVATRA.ProductManager.Licensing
         private bool licenseUpgradeRequired = true;
         private string licenseData = string.Empty;
         private string privateDomain;
-        private string licenseOwner;
+        private string licenseOwner = Environment.UserName;
+        private string licenseFilePath;
+        private DateTime firstDayOfUse = DateTime.Today;
         private LicenseCheckedEventHandler LicenseCheckedEvent;
         private LicenseChangedEventHandler LicenseChangedEvent;
         private IContainer components;
@@ -126,10 +128,130 @@ namespace ZALVATRA.ProductManager.Licensing
 
         public void CheckLicense(string _ProductId)
         {
+            this.CheckLicense(_ProductId, Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), _ProductId + ".lic"));
         }
 
         public void CheckLicense(string _ProductId, string _LicenseFilePath)
         {
+            ProductIdValue = _ProductId;
+            this.licenseFilePath = _LicenseFilePath;
+            if (File.Exists(_LicenseFilePath))
+            {
+                this.ReadLicense();
+            }
+            else
+            {
+                this.licenseType = LicenseType.Trial;
+                this.licenseResult = LicenseResult.TrialInProgress;
+                this.trialDaysLeft = TrialPeriodValue;
+                this.firstDayOfUse = DateTime.Today;
+                this.currentVersion = ProductVersionValue;
+            }
+            LicenseType storedType = this.licenseType;
+            LicenseResult storedResult = this.licenseResult;
+            this.trialExpired = false;
+            if (this.licenseType == LicenseType.Trial)
+            {
+                this.trialDaysLeft = Math.Max(0, Math.Min(this.trialDaysLeft, TrialPeriodValue - (DateTime.Today - this.firstDayOfUse).Days));
+                this.trialExpired = this.trialDaysLeft == 0;
+                this.licenseResult = this.trialExpired ? LicenseResult.TrialExpired : LicenseResult.TrialInProgress;
+            }
+            else if ((this.licenseType == LicenseType.Full) || (this.licenseType == LicenseType.Private))
+            {
+                this.licenseResult = LicenseResult.Allowed;
+            }
+            this.licenseUpgradeRequired = (this.currentVersion.Major < ProductVersionValue.Major) || (storedResult == LicenseResult.LicenseUpgradeRequired);
+            if (this.licenseUpgradeRequired)
+            {
+                this.licenseResult = LicenseResult.LicenseUpgradeRequired;
+            }
+            this.licenseDialogRequired = this.licenseResult != LicenseResult.Allowed;
+            this.shouldExit = this.trialExpired;
+            this.WriteLicense();
+            if ((storedType != this.licenseType) || (storedResult != this.licenseResult))
+            {
+                this.RaiseLicenseChanged();
+            }
+            this.RaiseLicenseChecked();
+        }
+
+        private void ReadLicense()
+        {
+            byte[] store = File.ReadAllBytes(this.licenseFilePath);
+            int dayOffset = this.EncryptLicense().Length;
+            if (store.Length != (dayOffset + this.EncryptLicenseDay(DateTime.Today).Length))
+            {
+                throw new InvalidLicenseFileException();
+            }
+            byte[] key = new SHA1Managed().ComputeHash(new UTF8Encoding().GetBytes(XmlPrivateKey.PrivateKey));
+            for (int i = 0; i < store.Length; i++)
+            {
+                for (int j = 0; j < key.Length; j++)
+                {
+                    store[i] = (byte) (store[i] ^ key[j]);
+                }
+            }
+            string productId = Encoding.ASCII.GetString(Encoding.ASCII.GetBytes(ProductIdValue.PadRight(20, '\0')), 0, 20);
+            if ((Encoding.ASCII.GetString(store, 112, 20) != productId) || (Encoding.ASCII.GetString(store, dayOffset + 108, 20) != productId))
+            {
+                throw new InvalidLicenseFileException();
+            }
+            this.trialDaysLeft = BitConverter.ToInt32(store, 0);
+            this.licenseType = (LicenseType) BitConverter.ToInt32(store, 4);
+            this.licenseResult = (LicenseResult) BitConverter.ToInt32(store, 8);
+            TrialPeriodValue = BitConverter.ToInt32(store, 12);
+            this.currentVersion = new Version((int) BitConverter.ToDouble(store, 28), (int) BitConverter.ToDouble(store, 36), Math.Max(0, (int) BitConverter.ToDouble(store, 44)), Math.Max(0, (int) BitConverter.ToDouble(store, 52)));
+            this.firstDayOfUse = new DateTime(BitConverter.ToInt32(store, dayOffset + 8), 1, 1).AddDays(BitConverter.ToInt32(store, dayOffset) - 1);
+        }
+
+        private void WriteLicense()
+        {
+            byte[] license = this.EncryptLicense();
+            byte[] day = this.EncryptLicenseDay(this.firstDayOfUse);
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(this.licenseFilePath)));
+            using (FileStream stream = new FileStream(this.licenseFilePath, FileMode.Create))
+            {
+                stream.Write(license, 0, license.Length);
+                stream.Write(day, 0, day.Length);
+            }
+        }
+
+        private void RaiseLicenseChecked()
+        {
+            if (this.LicenseCheckedEvent != null)
+            {
+                LicenseCheckedEventArgs e = new LicenseCheckedEventArgs();
+                e.LicenseType = this.licenseType;
+                e.LicenseResult = this.licenseResult;
+                e.TrialDaysLeft = this.trialDaysLeft;
+                e.TrialExpired = this.trialExpired;
+                e.LicenseUpgradeRequired = this.licenseUpgradeRequired;
+                e.LicenseDialogRequired = this.licenseDialogRequired;
+                e.ProductId = ProductIdValue;
+                e.ProductName = ProductNameValue;
+                e.ProductVersion = ProductVersionValue;
+                e.PurchasedVersion = this.currentVersion;
+                this.LicenseCheckedEvent(this, e);
+            }
+        }
+
+        private void RaiseLicenseChanged()
+        {
+            if (this.LicenseChangedEvent != null)
+            {
+                LicenseChangedEventArgs e = new LicenseChangedEventArgs();
+                e.LicenseType = this.licenseType;
+                e.LicenseResult = this.licenseResult;
+                e.ShouldExit = this.shouldExit;
+                e.TrialDaysLeft = this.trialDaysLeft;
+                e.TrialExpired = this.trialExpired;
+                e.LicenseUpgradeRequired = this.licenseUpgradeRequired;
+                e.ProductId = ProductIdValue;
+                e.ProductName = ProductNameValue;
+                e.ProductVersion = ProductVersionValue;
+                e.PurchasedVersion = this.currentVersion;
+                this.LicenseChangedEvent(this, e);
+            }
         }
 
         private bool DecryptBytes(byte[] KeyArray, byte[] Buffer)
