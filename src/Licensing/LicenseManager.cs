@@ -615,7 +615,10 @@ namespace ZALVATRA.ProductManager.Licensing
 
         public DialogResult ShowLicenseAgreement()
         {
-            return DialogResult.OK;
+            using (LicenseAgreement agreement = new LicenseAgreement())
+            {
+                return agreement.ShowDialog();
+            }
         }
 
         private void CentralController()
