@@ -22,6 +22,7 @@ namespace ZALVATRA.ProductManager.Licensing
     #region Constructor code
     public Activation()
 	{
+      InitializeComponent();
     }
 
     /// <summary>
@@ -70,11 +71,11 @@ namespace ZALVATRA.ProductManager.Licensing
 
     #region Keyboard Shortcut handling
     /// <summary>
-    /// Returning true marks every command key as handled, so none of them reach the base form.
+    /// Leaves every command key to the base form, so that the keys reach the screen that the form holds.
     /// </summary>
     protected override bool ProcessCmdKey(ref Message _Msg, Keys _KeyData)
     {
-      return true;
+      return base.ProcessCmdKey(ref _Msg, _KeyData);
     }
     #endregion
 
@@ -84,11 +85,29 @@ namespace ZALVATRA.ProductManager.Licensing
 #region automatic code
     protected override void Dispose( bool disposing )
     {
+      if( disposing )
+      {
+        if(components != null)
+        {
+          components.Dispose();
+        }
+      }
+      base.Dispose( disposing );
     }
 
     #region Designer Component Code
 		private void InitializeComponent()
 		{
+			this.SuspendLayout();
+			this.ClientSize = new System.Drawing.Size(480, 320);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "Activation";
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+			this.Text = "Activation";
+			this.Load += new System.EventHandler(this.Activation_Load);
+			this.ResumeLayout(false);
 		}
 		#endregion
 #endregion
