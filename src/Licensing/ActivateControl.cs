@@ -32,6 +32,7 @@ namespace ZALVATRA.ProductManager.Licensing
 
     public ActivateControl()
     {
+      InitializeComponent();
     }
 
     /// <summary>
@@ -43,18 +44,18 @@ namespace ZALVATRA.ProductManager.Licensing
     }
 
     /// <summary>
-    /// Custom add and remove accessors. Handlers passed in are not stored in m_OnContinueClicked.
+    /// Custom add and remove accessors. Handlers passed in are stored in m_OnContinueClicked.
     /// </summary>
-    public event MethodInvoker OnContinueClicked { add { } remove { } }
+    public event MethodInvoker OnContinueClicked { add { m_OnContinueClicked += value; } remove { m_OnContinueClicked -= value; } }
 
     /// <summary>
-    /// Handlers passed in are not stored in m_OnBackClicked.
+    /// Handlers passed in are stored in m_OnBackClicked.
     /// </summary>
-    public event MethodInvoker OnBackClicked { add { } remove { } }
+    public event MethodInvoker OnBackClicked { add { m_OnBackClicked += value; } remove { m_OnBackClicked -= value; } }
 
     public ProgressBar Progress
     {
-      get { return null; }
+      get { return ProgressBarActivation; }
     }
 
     public string UserName
@@ -71,11 +72,114 @@ namespace ZALVATRA.ProductManager.Licensing
 
     protected override void Dispose( bool disposing )
     {
+      if( disposing )
+      {
+        if(components != null)
+        {
+          components.Dispose();
+        }
+      }
+      base.Dispose( disposing );
     }
 
     #region Designer Component Code
 		private void InitializeComponent()
 		{
+			this.GradientPanelActivateTop = new GradientPanel();
+			this.label1 = new Label();
+			this.PictureBoxActivateControlDialog = new PictureBox();
+			this.label2 = new Label();
+			this.label3 = new Label();
+			this.TextBoxUserName = new TextBox();
+			this.label4 = new Label();
+			this.TextBoxEmailAddress = new TextBox();
+			this.label5 = new Label();
+			this.ProgressBarActivation = new ProgressBar();
+			this.GradientPanelActivateBottom = new GradientPanel();
+			this.ButtonBack = new Button();
+			this.ButtonContinue = new Button();
+			this.ButtonCancel = new Button();
+			this.SuspendLayout();
+			this.GradientPanelActivateTop.Controls.Add(this.label1);
+			this.GradientPanelActivateTop.Controls.Add(this.PictureBoxActivateControlDialog);
+			this.GradientPanelActivateTop.Dock = DockStyle.Top;
+			this.GradientPanelActivateTop.EndColor = System.Drawing.SystemColors.ActiveCaption;
+			this.GradientPanelActivateTop.Name = "GradientPanelActivateTop";
+			this.GradientPanelActivateTop.Size = new System.Drawing.Size(480, 60);
+			this.label1.BackColor = System.Drawing.Color.Transparent;
+			this.label1.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
+			this.label1.Location = new System.Drawing.Point(12, 18);
+			this.label1.Name = "label1";
+			this.label1.Size = new System.Drawing.Size(390, 24);
+			this.label1.Text = "Activate your license";
+			this.PictureBoxActivateControlDialog.Location = new System.Drawing.Point(420, 6);
+			this.PictureBoxActivateControlDialog.Name = "PictureBoxActivateControlDialog";
+			this.PictureBoxActivateControlDialog.Size = new System.Drawing.Size(48, 48);
+			this.PictureBoxActivateControlDialog.TabStop = false;
+			this.label2.Location = new System.Drawing.Point(12, 72);
+			this.label2.Name = "label2";
+			this.label2.Size = new System.Drawing.Size(456, 36);
+			this.label2.Text = "Enter your name and e-mail address, then click Continue to send the activation request to the license server.";
+			this.label3.Location = new System.Drawing.Point(12, 120);
+			this.label3.Name = "label3";
+			this.label3.Size = new System.Drawing.Size(120, 20);
+			this.label3.Text = "&Name:";
+			this.TextBoxUserName.Location = new System.Drawing.Point(136, 118);
+			this.TextBoxUserName.Name = "TextBoxUserName";
+			this.TextBoxUserName.Size = new System.Drawing.Size(332, 20);
+			this.TextBoxUserName.TabIndex = 0;
+			this.label4.Location = new System.Drawing.Point(12, 150);
+			this.label4.Name = "label4";
+			this.label4.Size = new System.Drawing.Size(120, 20);
+			this.label4.Text = "&E-mail address:";
+			this.TextBoxEmailAddress.Location = new System.Drawing.Point(136, 148);
+			this.TextBoxEmailAddress.Name = "TextBoxEmailAddress";
+			this.TextBoxEmailAddress.Size = new System.Drawing.Size(332, 20);
+			this.TextBoxEmailAddress.TabIndex = 1;
+			this.label5.Location = new System.Drawing.Point(12, 190);
+			this.label5.Name = "label5";
+			this.label5.Size = new System.Drawing.Size(456, 20);
+			this.label5.Text = "Progress of the activation request:";
+			this.ProgressBarActivation.Location = new System.Drawing.Point(12, 214);
+			this.ProgressBarActivation.Name = "ProgressBarActivation";
+			this.ProgressBarActivation.Size = new System.Drawing.Size(456, 20);
+			this.GradientPanelActivateBottom.Controls.Add(this.ButtonBack);
+			this.GradientPanelActivateBottom.Controls.Add(this.ButtonContinue);
+			this.GradientPanelActivateBottom.Controls.Add(this.ButtonCancel);
+			this.GradientPanelActivateBottom.Dock = DockStyle.Bottom;
+			this.GradientPanelActivateBottom.EndColor = System.Drawing.SystemColors.ActiveCaption;
+			this.GradientPanelActivateBottom.Name = "GradientPanelActivateBottom";
+			this.GradientPanelActivateBottom.Size = new System.Drawing.Size(480, 48);
+			this.ButtonBack.Location = new System.Drawing.Point(174, 11);
+			this.ButtonBack.Name = "ButtonBack";
+			this.ButtonBack.Size = new System.Drawing.Size(90, 26);
+			this.ButtonBack.TabIndex = 0;
+			this.ButtonBack.Text = "< &Back";
+			this.ButtonBack.Click += new System.EventHandler(this.ButtonBack_Click);
+			this.ButtonContinue.Location = new System.Drawing.Point(276, 11);
+			this.ButtonContinue.Name = "ButtonContinue";
+			this.ButtonContinue.Size = new System.Drawing.Size(90, 26);
+			this.ButtonContinue.TabIndex = 1;
+			this.ButtonContinue.Text = "&Continue";
+			this.ButtonContinue.Click += new System.EventHandler(this.ButtonContinue_Click);
+			this.ButtonCancel.DialogResult = DialogResult.Cancel;
+			this.ButtonCancel.Location = new System.Drawing.Point(378, 11);
+			this.ButtonCancel.Name = "ButtonCancel";
+			this.ButtonCancel.Size = new System.Drawing.Size(90, 26);
+			this.ButtonCancel.TabIndex = 2;
+			this.ButtonCancel.Text = "Cancel";
+			this.Controls.Add(this.GradientPanelActivateTop);
+			this.Controls.Add(this.label2);
+			this.Controls.Add(this.label3);
+			this.Controls.Add(this.TextBoxUserName);
+			this.Controls.Add(this.label4);
+			this.Controls.Add(this.TextBoxEmailAddress);
+			this.Controls.Add(this.label5);
+			this.Controls.Add(this.ProgressBarActivation);
+			this.Controls.Add(this.GradientPanelActivateBottom);
+			this.Name = "ActivateControl";
+			this.Size = new System.Drawing.Size(480, 320);
+			this.ResumeLayout(false);
 		}
     #endregion
 
@@ -83,12 +187,14 @@ namespace ZALVATRA.ProductManager.Licensing
 
     private void ButtonContinue_Click(object sender, System.EventArgs e)
     {
-      return;
+      if (m_OnContinueClicked != null)
+        m_OnContinueClicked();
     }
 
     private void ButtonBack_Click(object sender, System.EventArgs e)
     {
-      return;
+      if (m_OnBackClicked != null)
+        m_OnBackClicked();
     }
     #endregion
   }

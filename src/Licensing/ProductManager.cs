@@ -65,6 +65,14 @@ namespace ZALVATRA.ProductManager.Licensing
 
 		protected override void Dispose( bool disposing )
 		{
+			if( disposing )
+			{
+				if(components != null)
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing );
 		}
 
 		#region Component Designer generated code
@@ -74,11 +82,56 @@ namespace ZALVATRA.ProductManager.Licensing
 		/// </summary>
 		private void InitializeComponent()
 		{
+			this.GradientPanelHeader = new GradientPanel();
+			this.LabelThankYou = new Label();
+			this.PictureBoxActivationSuccessDialog = new PictureBox();
+			this.LabelSuccessText = new Label();
+			this.GradientPanelActivationSuccess = new GradientPanel();
+			this.ButtonContinue = new Button();
+			this.SuspendLayout();
+			this.GradientPanelHeader.Controls.Add(this.LabelThankYou);
+			this.GradientPanelHeader.Controls.Add(this.PictureBoxActivationSuccessDialog);
+			this.GradientPanelHeader.Dock = DockStyle.Top;
+			this.GradientPanelHeader.EndColor = System.Drawing.SystemColors.ActiveCaption;
+			this.GradientPanelHeader.Name = "GradientPanelHeader";
+			this.GradientPanelHeader.Size = new System.Drawing.Size(480, 60);
+			this.LabelThankYou.BackColor = System.Drawing.Color.Transparent;
+			this.LabelThankYou.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F, System.Drawing.FontStyle.Bold);
+			this.LabelThankYou.Location = new System.Drawing.Point(12, 18);
+			this.LabelThankYou.Name = "LabelThankYou";
+			this.LabelThankYou.Size = new System.Drawing.Size(390, 24);
+			this.LabelThankYou.Text = "Thank you for activating";
+			this.PictureBoxActivationSuccessDialog.Location = new System.Drawing.Point(420, 6);
+			this.PictureBoxActivationSuccessDialog.Name = "PictureBoxActivationSuccessDialog";
+			this.PictureBoxActivationSuccessDialog.Size = new System.Drawing.Size(48, 48);
+			this.PictureBoxActivationSuccessDialog.TabStop = false;
+			this.LabelSuccessText.Location = new System.Drawing.Point(12, 72);
+			this.LabelSuccessText.Name = "LabelSuccessText";
+			this.LabelSuccessText.Size = new System.Drawing.Size(456, 80);
+			this.LabelSuccessText.Text = "Your license has been activated. You can now use all the features that your license covers.\r\n\r\nClick Continue to start working.";
+			this.GradientPanelActivationSuccess.Controls.Add(this.ButtonContinue);
+			this.GradientPanelActivationSuccess.Dock = DockStyle.Bottom;
+			this.GradientPanelActivationSuccess.EndColor = System.Drawing.SystemColors.ActiveCaption;
+			this.GradientPanelActivationSuccess.Name = "GradientPanelActivationSuccess";
+			this.GradientPanelActivationSuccess.Size = new System.Drawing.Size(480, 48);
+			this.ButtonContinue.Location = new System.Drawing.Point(368, 11);
+			this.ButtonContinue.Name = "ButtonContinue";
+			this.ButtonContinue.Size = new System.Drawing.Size(100, 26);
+			this.ButtonContinue.TabIndex = 0;
+			this.ButtonContinue.Text = "&Continue";
+			this.ButtonContinue.Click += new System.EventHandler(this.ButtonContinue_Click);
+			this.Controls.Add(this.GradientPanelHeader);
+			this.Controls.Add(this.LabelSuccessText);
+			this.Controls.Add(this.GradientPanelActivationSuccess);
+			this.Name = "ActivationSuccess";
+			this.Size = new System.Drawing.Size(480, 320);
+			this.ResumeLayout(false);
 		}
 		#endregion
 
 		private void ButtonContinue_Click(object sender, System.EventArgs e)
 		{
+			this.ParentForm.DialogResult = DialogResult.OK;
 		}
 	}
 } 
