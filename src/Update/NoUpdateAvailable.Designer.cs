@@ -94,11 +94,7 @@ namespace ZALVATRA.ProductManager.Update
 
         private void m_ButtonOk_Click(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Form parentForm = FindForm();
-            if (parentForm != null)
-            {
-                parentForm.Close();
-            }
+            FindForm().Close();
         }
     }
 }

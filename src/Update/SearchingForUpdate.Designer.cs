@@ -43,11 +43,7 @@ namespace ZALVATRA.ProductManager.Update
 
         private void button_Click(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Form parentForm = FindForm();
-            if (parentForm != null)
-            {
-                parentForm.Close();
-            }
+            FindForm().Close();
         }
 
         /// <summary>

@@ -221,11 +221,7 @@ namespace ZALVATRA.ProductManager.Update
 
         private void ButtonExit_Click(object sender, System.EventArgs e)
         {
-            System.Windows.Forms.Form parentForm = FindForm();
-            if (parentForm != null)
-            {
-                parentForm.Close();
-            }
+            FindForm().Close();
         }
 
         private void UpdateAvailable_Load(object sender, System.EventArgs e)
