@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using System.ComponentModel;
 using System.Windows.Forms;
+using System.Xml;
 using ZALVATRA.ProductManager.Licensing;
 
 namespace ZALVATRA.ProductManager.Update
@@ -57,6 +58,7 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         public UpdateSearcher()
         {
+            InitializeComponent();
         }
 
         /// <summary>
@@ -64,6 +66,8 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         public UpdateSearcher(IContainer container)
         {
+            container.Add(this);
+            InitializeComponent();
         }
 
         /// <summary>
@@ -74,9 +78,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             add
             {
+                m_OnUpdateCheckCompleted += value;
             }
             remove
             {
+                m_OnUpdateCheckCompleted -= value;
             }
         }
 
@@ -88,9 +94,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             add
             {
+                m_OnUpdateCheckProgressChanged += value;
             }
             remove
             {
+                m_OnUpdateCheckProgressChanged -= value;
             }
         }
 
@@ -98,7 +106,7 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return true;
+                return m_Running;
             }
         }
 
@@ -109,6 +117,7 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         public void SearchAsync(string _ProductId, object _UserToken)
         {
+            SearchAsync(_ProductId, new System.Uri(ManufacturerLinks.ProductUpdate), _UserToken);
         }
 
         /// <summary>
@@ -118,6 +127,12 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         public void SearchAsync(string _ProductId, System.Uri _UpdateUri, object _UserToken)
         {
+            if (m_Running)
+                throw new InvalidOperationException("An update search is already running.");
+            m_Running = true;
+            m_ProductId = _ProductId;
+            m_UpdateUri = _UpdateUri;
+            m_WebClient.DownloadStringAsync(m_UpdateUri, _UserToken);
         }
 
         /// <summary>
@@ -125,6 +140,7 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         public void CancelSearchAsync()
         {
+            m_WebClient.CancelAsync();
         }
 
         /// <summary>
@@ -134,6 +150,8 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="e"></param>
         private void updateFileDownload_ProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
+            if (m_OnUpdateCheckProgressChanged != null)
+                m_OnUpdateCheckProgressChanged(this, e);
         }
 
         /// <summary>
@@ -143,14 +161,54 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="e"></param>
         private void updateFileDownload_DownloadStringCompleted(object sender, DownloadStringCompletedEventArgs e)
         {
+            UpdateSearcherEventArgs args = new UpdateSearcherEventArgs();
+            args.UserToken = e.UserState;
+            args.Cancelled = e.Cancelled;
+            args.Error = e.Error;
+            if (!e.Cancelled && e.Error == null)
+            {
+                try
+                {
+                    XmlDocument document = new XmlDocument();
+                    document.LoadXml(e.Result);
+                    foreach (XmlElement product in document.SelectNodes("/Products/Product"))
+                    {
+                        if (product.GetAttribute("Id") != m_ProductId)
+                            continue;
+                        args.ProductName = product.GetAttribute("Name");
+                        args.LatestVersion = new Version(product.GetAttribute("Version"));
+                        args.DownloadItemList = new List<DownloadItem>();
+                        foreach (XmlElement file in product.SelectNodes("File"))
+                            args.DownloadItemList.Add(new DownloadItem(new System.Uri(file.InnerText.Trim()), bool.Parse(file.GetAttribute("Execute"))));
+                    }
+                    if (args.LatestVersion == null)
+                        args.Error = new Exception("No product with the id '" + m_ProductId + "' in " + m_UpdateUri);
+                }
+                catch (Exception ex)
+                {
+                    args.Error = ex;
+                }
+            }
+            m_Running = false;
+            if (m_OnUpdateCheckCompleted != null)
+                m_OnUpdateCheckCompleted(this, args);
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
+            components = new Container();
+            m_WebClient = new WebClient();
+            m_WebClient.Encoding = System.Text.Encoding.UTF8;
+            m_WebClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(updateFileDownload_ProgressChanged);
+            m_WebClient.DownloadStringCompleted += new DownloadStringCompletedEventHandler(updateFileDownload_DownloadStringCompleted);
+            components.Add(m_WebClient);
         }
     }
 
@@ -194,10 +252,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return "";
+                return m_ProductName;
             }
             set
             {
+                m_ProductName = value;
             }
         }
 
@@ -208,10 +267,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return null;
+                return m_LatestVersion;
             }
             set
             {
+                m_LatestVersion = value;
             }
         }
 
@@ -223,10 +283,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return null;
+                return m_Versions;
             }
             set
             {
+                m_Versions = value;
             }
         }
 
@@ -237,10 +298,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return null;
+                return m_Error;
             }
             set
             {
+                m_Error = value;
             }
         }
 
@@ -251,10 +313,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return null;
+                return m_UserToken;
             }
             set
             {
+                m_UserToken = value;
             }
         }
 
@@ -266,10 +329,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return true;
+                return m_Cancelled;
             }
             set
             {
+                m_Cancelled = value;
             }
         }
     }
