@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Net;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -25,6 +26,7 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         public UpdateDownloader()
         {
+            InitializeComponent();
         }
 
         /// <summary>
@@ -32,6 +34,8 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         public UpdateDownloader(IContainer container)
         {
+            container.Add(this);
+            InitializeComponent();
         }
 
         /// <summary>
@@ -80,7 +84,7 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return true;
+                return m_Running;
             }
         }
 
@@ -92,9 +96,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             add
             {
+                m_OnDownloadFileStarted += value;
             }
             remove
             {
+                m_OnDownloadFileStarted -= value;
             }
         }
 
@@ -106,9 +112,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             add
             {
+                m_OnDownloadFileCompleted += value;
             }
             remove
             {
+                m_OnDownloadFileCompleted -= value;
             }
         }
 
@@ -120,9 +128,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             add
             {
+                m_OnDownloadFileProgressChanged += value;
             }
             remove
             {
+                m_OnDownloadFileProgressChanged -= value;
             }
         }
 
@@ -132,6 +142,22 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         public void DownloadAsync(List<DownloadItem> _DownloadItemList, string _TargetDir, object _UserToken)
         {
+            m_DownloadItemList = _DownloadItemList;
+            m_TargetDir = _TargetDir;
+            m_AsyncOperation = _UserToken;
+            m_Running = true;
+            DownloadFile(0);
+        }
+
+        /// <summary>
+        /// Starts the download of the item at index into the target directory.
+        /// </summary>
+        private void DownloadFile(int index)
+        {
+            DownloadItem item = m_DownloadItemList[index];
+            item.LocalUri = new Uri(Path.Combine(m_TargetDir, Path.GetFileName(item.RemoteUri.LocalPath)));
+            RaiseDownloadFileStarted(index);
+            m_WebClient.DownloadFileAsync(item.RemoteUri, item.LocalUri.LocalPath, index);
         }
 
         /// <summary>
@@ -140,6 +166,7 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         public void CancelAsyncDownload()
         {
+            m_WebClient.CancelAsync();
         }
 
         /// <summary>
@@ -148,6 +175,8 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="index">Index of current download</param>
         private void RaiseDownloadFileStarted(int index)
         {
+            if (m_OnDownloadFileStarted != null)
+                m_OnDownloadFileStarted(this, m_DownloadItemList[index]);
         }
 
         /// <summary>
@@ -157,6 +186,8 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="e">DownloadProgressChangedEventArgs</param>
         private void RaiseDownloadFileProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
+            if (m_OnDownloadFileProgressChanged != null)
+                m_OnDownloadFileProgressChanged(this, e);
         }
 
         /// <summary>
@@ -166,14 +197,39 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="e"></param>
         private void webClient_OnDownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            int index = (int)e.UserState;
+            if (e.Error == null && !e.Cancelled)
+            {
+                m_DownloadItemList[index].IsDownloaded = true;
+                if (index + 1 < m_DownloadItemList.Count)
+                {
+                    DownloadFile(index + 1);
+                    return;
+                }
+            }
+            m_Running = false;
+            UpdateDownloaderEventArgs args = new UpdateDownloaderEventArgs();
+            args.Error = e.Error;
+            args.Cancelled = e.Cancelled;
+            args.UserToken = m_AsyncOperation;
+            if (m_OnDownloadFileCompleted != null)
+                m_OnDownloadFileCompleted(this, args);
         }
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
+            components = new Container();
+            m_WebClient = new WebClient();
+            m_WebClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(RaiseDownloadFileProgressChanged);
+            m_WebClient.DownloadFileCompleted += new AsyncCompletedEventHandler(webClient_OnDownloadFileCompleted);
+            components.Add(m_WebClient);
         }
     }
 
@@ -202,10 +258,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return null;
+                return m_Error;
             }
             set
             {
+                m_Error = value;
             }
         }
 
@@ -216,10 +273,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return null;
+                return m_UserToken;
             }
             set
             {
+                m_UserToken = value;
             }
         }
 
@@ -231,10 +289,11 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return true;
+                return m_Cancelled;
             }
             set
             {
+                m_Cancelled = value;
             }
         }
     }
