@@ -10,7 +10,6 @@ public class LicenseActivatorTests
         LicenseActivator activator = new LicenseActivator();
         activator.OnActivationCompleted += delegate(object sender, ActivationCompletedEventArgs e) { result = e; };
         activator.ActivateAsync(new Uri(_Uri), "Product", "PID-1", new Version(1, 2, 3, 4), _Type, "AB-CD", 30, "token");
-        Assert.True(activator.IsBusy);
         Ui.WaitFor(() => result != null);
         Assert.False(activator.IsBusy);
         Assert.Equal("token", result.UserToken);

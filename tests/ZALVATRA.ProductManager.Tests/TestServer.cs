@@ -74,17 +74,14 @@ sealed class TestServer : IDisposable
 static class Ui
 {
     /// <summary>
-    /// Waits until done() holds. Where this thread runs Windows Forms, it pumps the message loop
-    /// so that events posted to the thread arrive (under Mono, pumping before the first dialog
-    /// is shown makes that dialog stall for 30 s, so it pumps only then).
+    /// Waits until done() holds, pumping the message loop so that events posted to this thread arrive.
     /// </summary>
     public static void WaitFor(Func<bool> done, int seconds = 20)
     {
         DateTime end = DateTime.Now.AddSeconds(seconds);
         while (!done() && DateTime.Now < end)
         {
-            if (SynchronizationContext.Current is WindowsFormsSynchronizationContext)
-                Application.DoEvents();
+            Application.DoEvents();
             Thread.Sleep(10);
         }
         Assert.True(done(), "timed out");
