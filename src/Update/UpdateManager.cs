@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
 using System.Windows.Forms;
 using System.Net;
 using System.ComponentModel;
@@ -20,6 +22,8 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         public UpdateManager()
         {
+            this.InitializeComponent();
+            this.InitComponent();
         }
 
         /// <summary>
@@ -27,6 +31,9 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         public UpdateManager(IContainer container)
         {
+            container.Add(this);
+            this.InitializeComponent();
+            this.InitComponent();
         }
 
         private IContainer components;
@@ -90,10 +97,16 @@ namespace ZALVATRA.ProductManager.Update
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing && (this.components != null))
+            {
+                this.components.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
         {
+            this.components = new Container();
         }
 
         /// <summary>
@@ -106,10 +119,11 @@ namespace ZALVATRA.ProductManager.Update
             // opposed to a change only in minor, build or revision.
             get
             {
-                return true;
+                return this.m_CheckMajorVersionChanged;
             }
             set
             {
+                this.m_CheckMajorVersionChanged = value;
             }
         }
 
@@ -122,12 +136,13 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return true;
+                return this.m_AllowUpdateDownloadAndInstall;
             }
             // Set this before calling CheckUpdateAsync. Changing it afterwards may not affect a
             // check that is already running.
             set
             {
+                this.m_AllowUpdateDownloadAndInstall = value;
             }
         }
 
@@ -138,7 +153,7 @@ namespace ZALVATRA.ProductManager.Update
         {
             get
             {
-                return null;
+                return this.m_UpdateInstall;
             }
         }
 
@@ -147,6 +162,24 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         private void InitComponent()
         {
+            this.m_UpdateSearcher = new UpdateSearcher(this.components);
+            this.m_UpdateSearcher.OnUpdateCheckCompleted += new UpdateSearcher.UpdateCheckCompletedEventHandler(this.updateSearcher_OnSearchCheckCompleted);
+            this.m_UpdateSearcher.OnUpdateCheckProgressChanged += new DownloadProgressChangedEventHandler(this.updateSearcher_ProgressChanged);
+            this.m_UpdateDownloader = new UpdateDownloader(this.components);
+            this.m_UpdateDownloader.OnDownloadFileStarted += new UpdateDownloader.DownloadFileStartedEventHandler(this.file_DownloadFileCompleted);
+            this.m_UpdateDownloader.OnDownloadFileProgressChanged += new DownloadProgressChangedEventHandler(this.file_DownloadFileProgressChanged);
+            this.m_UpdateDownloader.OnDownloadFileCompleted += new UpdateDownloader.DownloadFileCompletedEventHandler(this.updateDownload_OnDownloadCheckCompleted);
+            this.m_SearchingForUpdate = new SearchingForUpdate();
+            this.m_NoUpdateAvailable = new NoUpdateAvailable();
+            this.m_DownloadUpdate = new DownloadUpdate();
+            this.m_UpdateFailure = new UpdateFailure();
+            this.m_UpdateAvailable = new UpdateAvailable();
+            this.m_UpdateAvailable.OnDownloadClicked += new MethodInvoker(this.DownloadUpdate);
+            this.m_UpdateInstall = new UpdateInstall();
+            this.m_UpdateInstall.OnInstallClicked += new MethodInvoker(this.FinishProcess);
+            this.m_DialogHolder = new UpdateForm();
+            this.m_DialogHolder.FormClosing += new FormClosingEventHandler(this.frmUpdateCheckDialog_FormClosing);
+            this.components.Add(this.m_DialogHolder);
         }
 
         /// <summary>
@@ -159,6 +192,7 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="_UserToken">some user token</param>
         public void CheckUpdateAsync(string _ProductId, bool _Silent, object _UserToken)
         {
+            this.CheckUpdateAsync(_ProductId, _Silent, null, _UserToken);
         }
 
         /// <summary>
@@ -172,6 +206,25 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="_UserToken">some user token</param>
         public void CheckUpdateAsync(string _ProductId, bool _Silent, Uri _UpdateUri, object _UserToken)
         {
+            this.m_ProductId = _ProductId;
+            this.m_Silent = _Silent;
+            this.m_ProductVersion = Licensing.LicenseManager.ProductVersion;
+            this.m_DownloadCompleted = false;
+            this.m_UpdateFailure.Errors.Clear();
+            this.m_SearchingForUpdate.ProgressBar.Value = 0;
+            if (_UpdateUri == null)
+            {
+                this.m_UpdateSearcher.SearchAsync(_ProductId, _UserToken);
+            }
+            else
+            {
+                this.m_UpdateSearcher.SearchAsync(_ProductId, _UpdateUri, _UserToken);
+            }
+            if (!_Silent)
+            {
+                this.m_DialogHolder.ShowScreen(this.m_SearchingForUpdate);
+                this.m_DialogHolder.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -181,6 +234,14 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="e"></param>
         private void frmUpdateCheckDialog_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (this.m_UpdateSearcher.IsBusy)
+            {
+                this.m_UpdateSearcher.CancelSearchAsync();
+            }
+            if (this.m_UpdateDownloader.IsBusy)
+            {
+                this.m_UpdateDownloader.CancelAsyncDownload();
+            }
         }
 
         /// <summary>
@@ -190,6 +251,8 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="e"></param>
         private void file_DownloadFileProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
+            this.m_DownloadUpdate.ProgressBar.Value = e.ProgressPercentage;
+            this.m_DownloadUpdate.PercentageProgressText = e.ProgressPercentage + " %";
         }
 
         /// <summary>
@@ -200,6 +263,38 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="e"></param>
         private void updateSearcher_OnSearchCheckCompleted(object sender, UpdateSearcherEventArgs e)
         {
+            if (e.Cancelled)
+            {
+                return;
+            }
+            if (e.Error != null)
+            {
+                if (!this.m_Silent)
+                {
+                    this.m_UpdateFailure.Errors.Add(e.Error);
+                    this.m_UpdateFailure.ShowErrors();
+                    this.m_DialogHolder.ShowScreen(this.m_UpdateFailure);
+                }
+                return;
+            }
+            this.m_UpdateManagerFiles = e.DownloadItemList;
+            bool majorVersionChanged = e.LatestVersion.Major != this.m_ProductVersion.Major;
+            if ((e.LatestVersion <= this.m_ProductVersion) || (majorVersionChanged && !this.m_CheckMajorVersionChanged))
+            {
+                if (!this.m_Silent)
+                {
+                    this.m_DialogHolder.ShowScreen(this.m_NoUpdateAvailable);
+                }
+                return;
+            }
+            this.m_UpdateAvailable.UpdateSearcherEventArgs = e;
+            this.m_UpdateAvailable.WarningPanel.Visible = majorVersionChanged;
+            this.m_UpdateAvailable.DownloadButton.Visible = this.m_AllowUpdateDownloadAndInstall;
+            this.m_DialogHolder.ShowScreen(this.m_UpdateAvailable);
+            if (this.m_Silent)
+            {
+                this.m_DialogHolder.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -208,6 +303,7 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         private void RunInstaller()
         {
+            this.m_DialogHolder.ShowScreen(this.m_UpdateInstall);
         }
 
         /// <summary>
@@ -215,6 +311,17 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         private void FinishProcess()
         {
+            if (this.m_DownloadCompleted)
+            {
+                foreach (DownloadItem item in this.m_UpdateManagerFiles)
+                {
+                    if (item.Execute)
+                    {
+                        Process.Start(item.LocalUri.LocalPath);
+                    }
+                }
+            }
+            this.m_DialogHolder.Close();
         }
 
         /// <summary>
@@ -224,6 +331,19 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="e"></param>
         private void updateDownload_OnDownloadCheckCompleted(object sender, UpdateDownloaderEventArgs e)
         {
+            if (e.Cancelled)
+            {
+                return;
+            }
+            if (e.Error != null)
+            {
+                this.m_UpdateFailure.Errors.Add(e.Error);
+                this.m_UpdateFailure.ShowErrors();
+                this.m_DialogHolder.ShowScreen(this.m_UpdateFailure);
+                return;
+            }
+            this.m_DownloadCompleted = true;
+            this.RunInstaller();
         }
 
         /// <summary>
@@ -231,6 +351,11 @@ namespace ZALVATRA.ProductManager.Update
         /// </summary>
         private void DownloadUpdate()
         {
+            string targetDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(targetDir);
+            this.m_DownloadUpdate.ProgressBar.Value = 0;
+            this.m_DialogHolder.ShowScreen(this.m_DownloadUpdate);
+            this.m_UpdateDownloader.DownloadAsync(this.m_UpdateManagerFiles, targetDir, null);
         }
 
         /// <summary>
@@ -240,6 +365,7 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="e"></param>
         private void file_DownloadFileCompleted(object sender, DownloadItem e)
         {
+            this.m_DownloadUpdate.FileName = Path.GetFileName(e.LocalUri.LocalPath);
         }
 
         /// <summary>
@@ -249,6 +375,7 @@ namespace ZALVATRA.ProductManager.Update
         /// <param name="e"></param>
         private void updateSearcher_ProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
+            this.m_SearchingForUpdate.ProgressBar.Value = e.ProgressPercentage;
         }
     }
 }
