@@ -353,7 +353,6 @@ namespace ZALVATRA.ProductManager.Update
         {
             string targetDir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(targetDir);
-            this.m_DownloadUpdate.ProgressBar.Value = 0;
             this.m_DialogHolder.ShowScreen(this.m_DownloadUpdate);
             this.m_UpdateDownloader.DownloadAsync(this.m_UpdateManagerFiles, targetDir, null);
         }
@@ -366,6 +365,8 @@ namespace ZALVATRA.ProductManager.Update
         private void file_DownloadFileCompleted(object sender, DownloadItem e)
         {
             this.m_DownloadUpdate.FileName = Path.GetFileName(e.LocalUri.LocalPath);
+            this.m_DownloadUpdate.ProgressBar.Value = 0;
+            this.m_DownloadUpdate.PercentageProgressText = "0 %";
         }
 
         /// <summary>
