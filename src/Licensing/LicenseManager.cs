@@ -47,6 +47,7 @@ namespace ZALVATRA.ProductManager.Licensing
         private EndUserAgreement endUserAgreement;
         private ActivationNoLicense activationNoLicense;
         private LicenseActivator licenseActivator;
+        private Exception activationError;
 
         public event LicenseCheckedEventHandler OnLicenseChecked
         {
@@ -78,10 +79,26 @@ namespace ZALVATRA.ProductManager.Licensing
 
         public LicenseManager()
         {
+            this.components = new Container();
+            this.act = new Activation();
+            this.Acceptlicense = new ChooseLicense();
+            this.activateControl = new ActivateControl();
+            this.deactivateControl = new DeactivateControl();
+            this.activationFailure = new ActivationFailure(this.act, this.licenseType);
+            this.activationLimitReached = new ActivationLimitReached(this.act, this.licenseType);
+            this.activationSuccess = new ActivationSuccess(this.act, this.licenseType);
+            this.activationTrialExpired = new ActivationTrialExpired(this.act, this.licenseType);
+            this.activationTrialInProgress = new ActivationTrialInProgress(this.act, this.licenseType);
+            this.activationUpgradeNeeded = new ActivationUpgradeNeeded(this.act, this.licenseType);
+            this.deactivationSuccess = new DeactivationSuccess(this.act, this.licenseType);
+            this.activationNoLicense = new ActivationNoLicense(this.act, this.licenseType);
+            this.endUserAgreement = new EndUserAgreement();
+            this.licenseActivator = new LicenseActivator(this.components);
         }
 
-        public LicenseManager(IContainer container)
+        public LicenseManager(IContainer container) : this()
         {
+            container.Add(this);
         }
 
         private void AttachEventHandlers()
@@ -455,6 +472,13 @@ namespace ZALVATRA.ProductManager.Licensing
         private void LicenseManager_OnCallLicenseManager(object sender, ActivationCompletedEventArgs e)
         {
             this.licenseType = e.LicenseType;
+            this.act.DialogResult = DialogResult.OK;
+            if ((e.Error != null) || (e.LicenseResult == LicenseResult.Undefined))
+            {
+                this.activationError = e.Error;
+                this.licenseResult = LicenseResult.ActivationFailed;
+                return;
+            }
             switch (e.LicenseResult)
             {
                 case LicenseResult.Allowed:
@@ -462,7 +486,12 @@ namespace ZALVATRA.ProductManager.Licensing
                     this.licenseResult = LicenseResult.Allowed;
                     this.SuccessfullyActivated();
                     return;
+
+                case LicenseResult.TrialInProgress:
+                    this.trialDaysLeft = e.TrialDaysLeft;
+                    break;
             }
+            this.licenseResult = e.LicenseResult;
         }
 
         private void LicenseManager_OnUploadProgressChanged(object sender, UploadProgressChangedEventArgs e)
@@ -500,6 +529,7 @@ namespace ZALVATRA.ProductManager.Licensing
         {
             do
             {
+                this.licenseUpgradeRequired = false;
                 switch (this.licenseResult)
                 {
                     case LicenseResult.Allowed:
@@ -557,8 +587,10 @@ namespace ZALVATRA.ProductManager.Licensing
         {
             try
             {
+                this.shouldExit = true;
                 this.activationFailure = new ActivationFailure(this.act, this.licenseType);
-                this.activationFailure.ShowDialog();
+                this.activationFailure.Error = this.activationError;
+                this.ShowActivationWindowOn(this.activationFailure.ShowDialog());
             }
             catch
             {
@@ -569,8 +601,9 @@ namespace ZALVATRA.ProductManager.Licensing
         {
             try
             {
+                this.shouldExit = true;
                 this.activationLimitReached = new ActivationLimitReached(this.act, this.licenseType);
-                this.activationLimitReached.ShowDialog();
+                this.ShowActivationWindowOn(this.activationLimitReached.ShowDialog());
             }
             catch
             {
@@ -581,8 +614,9 @@ namespace ZALVATRA.ProductManager.Licensing
         {
             try
             {
-                this.activationNoLicense = new ActivationNoLicense();
-                this.activationNoLicense.ShowDialog();
+                this.shouldExit = true;
+                this.activationNoLicense = new ActivationNoLicense(this.act, this.licenseType);
+                this.ShowActivationWindowOn(this.activationNoLicense.ShowDialog());
             }
             catch
             {
@@ -594,12 +628,45 @@ namespace ZALVATRA.ProductManager.Licensing
             this.shouldExit = true;
             this.licenseActivator = new LicenseActivator();
             this.licenseUpgradeRequired = true;
+            DialogResult result = this.Acceptlicense.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                this.licenseActivator.OnActivationProgressChanged += new UploadProgressChangedEventHandler(this.LicenseManager_OnUploadProgressChanged);
+                this.licenseActivator.OnActivationCompleted += new LicenseActivator.ActivationCompletedEventHandler(this.LicenseManager_OnCallLicenseManager);
+                this.AttachEventHandlers();
+                try
+                {
+                    this.licenseActivator.ActivateAsync(new Uri(ManufacturerLinks.ProductActivation), ProductName, ProductId, ProductVersion, this.Acceptlicense.LicenseType, this.Acceptlicense.LicenseKey, TrialPeriod, null);
+                    result = Activation.ShowScreen(this.act, (this.Acceptlicense.LicenseType == LicenseType.Deactivated) ? ((Control) this.deactivateControl) : this.activateControl);
+                }
+                catch (Exception exception)
+                {
+                    this.activationError = exception;
+                    this.licenseResult = LicenseResult.ActivationFailed;
+                }
+                this.licenseActivator.OnActivationCompleted -= new LicenseActivator.ActivationCompletedEventHandler(this.LicenseManager_OnCallLicenseManager);
+                this.DetachEventHandlers();
+                if (this.licenseActivator.IsBusy)
+                {
+                    this.licenseActivator.CancelActivationAsyc();
+                }
+            }
+            this.licenseUpgradeRequired = result == DialogResult.OK;
+        }
+
+        private void ShowActivationWindowOn(DialogResult result)
+        {
+            if ((result == DialogResult.Retry) || (result == DialogResult.Yes))
+            {
+                this.ShowActivationWindow();
+            }
         }
 
         private void ShowDeactivationSuccessForm()
         {
             try
             {
+                this.shouldExit = true;
                 this.deactivationSuccess.ShowDialog();
             }
             catch
@@ -625,8 +692,9 @@ namespace ZALVATRA.ProductManager.Licensing
         {
             try
             {
+                this.shouldExit = true;
                 this.activationTrialExpired = new ActivationTrialExpired(this.act, this.licenseType);
-                this.activationTrialExpired.ShowDialog();
+                this.ShowActivationWindowOn(this.activationTrialExpired.ShowDialog());
             }
             catch
             {
@@ -635,7 +703,7 @@ namespace ZALVATRA.ProductManager.Licensing
 
         private void SuccessfullyActivated()
         {
-            this.ShowSuccessForm();
+            // TODO B's store writer
         }
 
         private void TrialInProgress()
@@ -643,7 +711,8 @@ namespace ZALVATRA.ProductManager.Licensing
             try
             {
                 this.activationTrialInProgress = new ActivationTrialInProgress(this.act, this.licenseType);
-                this.activationTrialInProgress.ShowDialog();
+                this.activationTrialInProgress.DaysLeft = this.trialDaysLeft.ToString();
+                this.ShowActivationWindowOn(this.activationTrialInProgress.ShowDialog());
             }
             catch
             {
@@ -655,7 +724,7 @@ namespace ZALVATRA.ProductManager.Licensing
             try
             {
                 this.activationUpgradeNeeded = new ActivationUpgradeNeeded(this.act, this.licenseType);
-                this.activationUpgradeNeeded.ShowDialog();
+                this.ShowActivationWindowOn(this.activationUpgradeNeeded.ShowDialog());
             }
             catch
             {
@@ -766,11 +835,41 @@ namespace ZALVATRA.ProductManager.Licensing
             }
         }
 
-        public bool PrivateEnabled { get; set; }
+        public bool PrivateEnabled
+        {
+            get
+            {
+                return ChooseLicense.PrivateEnabled;
+            }
+            set
+            {
+                ChooseLicense.PrivateEnabled = value;
+            }
+        }
 
-        public bool TrialEnabled { get; set; }
+        public bool TrialEnabled
+        {
+            get
+            {
+                return ChooseLicense.TrialEnabled;
+            }
+            set
+            {
+                ChooseLicense.TrialEnabled = value;
+            }
+        }
 
-        public bool FullEnabled { get; set; }
+        public bool FullEnabled
+        {
+            get
+            {
+                return ChooseLicense.FullEnabled;
+            }
+            set
+            {
+                ChooseLicense.FullEnabled = value;
+            }
+        }
 
         public LicenseType LicenseType
         {
