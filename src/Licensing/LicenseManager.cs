@@ -825,7 +825,15 @@ namespace ZALVATRA.ProductManager.Licensing
 
         private void SuccessfullyActivated()
         {
-            // TODO B's store writer
+            try
+            {
+                this.WriteLicense();
+                this.RaiseLicenseChanged();
+            }
+            catch (Exception exception)
+            {
+                Debug.WriteLine(exception.Message);
+            }
         }
 
         private void TrialInProgress()

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -6,29 +8,18 @@ using ZALVATRA.ProductManager.Licensing;
 
 public class LicenseDialogTests
 {
-    /// <summary>The visible form of type T, or null.</summary>
-    static T Shown<T>() where T : Form
-    {
-        return Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-    }
-
     /// <summary>
-    /// When the screen T is shown in an Activation form, keeps it in _Seen, then closes the form
-    /// with _Result (checked each time the dialog loop goes idle).
+    /// Runs _Action on T (a form, or a screen in a form) once the dialog loop goes idle with T shown.
     /// </summary>
-    static void CloseWhenShown<T>(T[] _Seen, DialogResult _Result) where T : Control
+    static void WhenShown<T>(Action<T> _Action) where T : Control
     {
         Ui.WhenIdle(delegate
         {
-            Activation holder = Shown<Activation>();
-            T screen = holder == null ? null : holder.Controls.OfType<T>().FirstOrDefault();
-            if (screen == null)
-            {
-                CloseWhenShown(_Seen, _Result);
-                return;
-            }
-            _Seen[0] = screen;
-            holder.DialogResult = _Result;
+            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && (f is T || f.Controls.OfType<T>().Any()));
+            if (form == null)
+                WhenShown(_Action);
+            else
+                _Action(form as T ?? form.Controls.OfType<T>().First());
         });
     }
 
@@ -36,44 +27,69 @@ public class LicenseDialogTests
     public void ShowDialogShowsTheScreenOfTheResultOnceAndReturns()
     {
         LicenseManager manager = new LicenseManager();
-        ActivationTrialInProgress[] seen = new ActivationTrialInProgress[1];
-        CloseWhenShown(seen, DialogResult.OK);
+        string daysShown = null;
+        WhenShown<ActivationTrialInProgress>(screen =>
+        {
+            daysShown = screen.Controls.Find("LabelDaysLeft", true)[0].Text;
+            screen.FindForm().DialogResult = DialogResult.OK;
+        });
 
         manager.LicenseResult = LicenseResult.Undefined;
         manager.ShowDialog();
-        Assert.Null(seen[0]);
+        Assert.Null(daysShown);
 
         manager.LicenseResult = LicenseResult.TrialInProgress;
         manager.TrialDaysLeft = 12;
         manager.ShowDialog();
-        Assert.NotNull(seen[0]);
-        Assert.Contains("12", seen[0].Controls.Find("LabelDaysLeft", true)[0].Text);
+        Assert.Contains("12", daysShown);
         Assert.False(manager.ShouldExit);
     }
 
     [Fact]
     public void RefusedFullActivationEndsOnTheNoLicenseScreen()
     {
+        string file = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".lic");
         using (TestServer server = new TestServer())
         {
             server.PostReply = "LicenseResult=NoLicense";
             ManufacturerLinks.ProductActivation = server.BaseUri + "activate";
             LicenseManager manager = new LicenseManager();
-            manager.LicenseResult = LicenseResult.LicenseUpgradeRequired;
-            ActivationNoLicense[] seen = new ActivationNoLicense[1];
-            Ui.WhenIdle(delegate
+            manager.CheckLicense("PID-DIALOG", file);
+            manager.PrivateEnabled = false;
+            bool privateEnabled = true, noLicenseShown = false;
+            WhenShown<ActivationTrialInProgress>(trial =>
             {
-                ChooseLicense choose = Shown<ChooseLicense>();
-                choose.LicenseKey = "AAAA-BBBB-CCCC-DDDD";
-                CloseWhenShown(seen, DialogResult.OK);
-                ((Button)choose.Controls.Find("button3", true)[0]).PerformClick();
+                trial.FindForm().DialogResult = DialogResult.Yes;
+                WhenShown<ChooseLicense>(choose =>
+                {
+                    privateEnabled = choose.Controls.Find("button1", true)[0].Enabled;
+                    choose.LicenseKey = "AAAA-BBBB-CCCC-DDDD";
+                    WhenShown<ActivationNoLicense>(screen =>
+                    {
+                        noLicenseShown = true;
+                        screen.FindForm().DialogResult = DialogResult.OK;
+                    });
+                    ((Button)choose.Controls.Find("button3", true)[0]).PerformClick();
+                });
             });
-            manager.ShowDialog();
-            Assert.NotNull(seen[0]);
-            Assert.Contains("LicenseType=3&LicenseKey=", server.LastPost);
+            try
+            {
+                manager.ShowDialog();
+            }
+            finally
+            {
+                manager.PrivateEnabled = true;
+            }
+            Assert.False(privateEnabled);
+            Assert.True(noLicenseShown);
+            Assert.Contains("LicenseType=3&LicenseKey=AAAA-BBBB-CCCC-DDDD&", server.LastPost);
             Assert.Equal(LicenseResult.NoLicense, manager.LicenseResult);
-            Assert.Equal(LicenseType.Full, manager.LicenseType);
             Assert.True(manager.ShouldExit);
+
+            LicenseManager again = new LicenseManager();
+            again.CheckLicense("PID-DIALOG", file);
+            Assert.Equal(LicenseResult.TrialInProgress, again.LicenseResult);
+            File.Delete(file);
         }
     }
 }
