@@ -218,12 +218,12 @@ namespace ZALVATRA.ProductManager.Licensing
 			this.label8.Size = new System.Drawing.Size(396, 18);
 			this.label8.Text = "Full license: enter the license key that you bought.";
 			this.label8.Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
-			this.licenseKeyInput1.Location = new System.Drawing.Point(52, 32);
+			this.licenseKeyInput1.Location = new System.Drawing.Point(52, 34);
 			this.licenseKeyInput1.Name = "licenseKeyInput1";
-			this.licenseKeyInput1.Size = new System.Drawing.Size(280, 26);
+			this.licenseKeyInput1.Size = new System.Drawing.Size(242, 20);
 			this.licenseKeyInput1.TabIndex = 2;
 			this.licenseKeyInput1.TextChanged += new System.EventHandler(this.licenseKeyInput1_TextChanged);
-			this.pictureBox3.Location = new System.Drawing.Point(338, 35);
+			this.pictureBox3.Location = new System.Drawing.Point(300, 34);
 			this.pictureBox3.Size = new System.Drawing.Size(20, 20);
 			this.button3.Location = new System.Drawing.Point(364, 32);
 			this.button3.Name = "button3";
