@@ -854,6 +854,8 @@ namespace ZALVATRA.ProductManager.Licensing
             try
             {
                 this.activationUpgradeNeeded = new ActivationUpgradeNeeded(this.act, this.licenseType);
+                this.activationUpgradeNeeded.CurrentVersion = ProductVersionValue.ToString();
+                this.activationUpgradeNeeded.PurchasedVersion = this.currentVersion.ToString();
                 this.ShowActivationWindowOn(this.activationUpgradeNeeded.ShowDialog());
             }
             catch
