@@ -96,6 +96,10 @@ namespace ZALVATRA.ProductManager.Licensing
             this.activationNoLicense = new ActivationNoLicense(this.act, this.licenseType);
             this.endUserAgreement = new EndUserAgreement();
             this.licenseActivator = new LicenseActivator(this.components);
+            this.activateControl.OnContinueClicked += new MethodInvoker(this.LicenseManager_OnContinueClicked);
+            this.activateControl.OnBackClicked += new MethodInvoker(this.LicenseManager_OnBackClicked);
+            this.deactivateControl.OnContinueClicked += new MethodInvoker(this.LicenseManager_OnContinueClicked);
+            this.deactivateControl.OnBackClicked += new MethodInvoker(this.LicenseManager_OnBackClicked);
         }
 
         public LicenseManager(IContainer container) : this()
@@ -699,6 +703,7 @@ namespace ZALVATRA.ProductManager.Licensing
                         break;
 
                     default:
+                        this.shouldExit = true;
                         throw new Exception(this.licenseResult + " is an unknown case.");
                 }
             }
@@ -711,7 +716,10 @@ namespace ZALVATRA.ProductManager.Licensing
             {
                 this.shouldExit = true;
                 this.activationFailure = new ActivationFailure(this.act, this.licenseType);
-                this.activationFailure.Error = this.activationError;
+                if (this.activationError != null)
+                {
+                    this.activationFailure.Error = this.activationError;
+                }
                 this.ShowActivationWindowOn(this.activationFailure.ShowDialog());
             }
             catch
@@ -750,22 +758,12 @@ namespace ZALVATRA.ProductManager.Licensing
             this.shouldExit = true;
             this.licenseActivator = new LicenseActivator();
             this.licenseUpgradeRequired = true;
+            this.licenseActivator.OnActivationProgressChanged += new UploadProgressChangedEventHandler(this.LicenseManager_OnUploadProgressChanged);
+            this.licenseActivator.OnActivationCompleted += new LicenseActivator.ActivationCompletedEventHandler(this.LicenseManager_OnCallLicenseManager);
             DialogResult result = this.Acceptlicense.ShowDialog();
             if (result == DialogResult.OK)
             {
-                this.licenseActivator.OnActivationProgressChanged += new UploadProgressChangedEventHandler(this.LicenseManager_OnUploadProgressChanged);
-                this.licenseActivator.OnActivationCompleted += new LicenseActivator.ActivationCompletedEventHandler(this.LicenseManager_OnCallLicenseManager);
-                this.AttachEventHandlers();
-                try
-                {
-                    this.licenseActivator.ActivateAsync(new Uri(ManufacturerLinks.ProductActivation), ProductName, ProductId, ProductVersion, this.Acceptlicense.LicenseType, this.Acceptlicense.LicenseKey, TrialPeriod, null);
-                    result = Activation.ShowScreen(this.act, (this.Acceptlicense.LicenseType == LicenseType.Deactivated) ? ((Control) this.deactivateControl) : this.activateControl);
-                }
-                catch (Exception exception)
-                {
-                    this.activationError = exception;
-                    this.licenseResult = LicenseResult.ActivationFailed;
-                }
+                result = Activation.ShowScreen(this.act, (this.Acceptlicense.LicenseType == LicenseType.Deactivated) ? ((Control) this.deactivateControl) : this.activateControl);
                 this.licenseActivator.OnActivationCompleted -= new LicenseActivator.ActivationCompletedEventHandler(this.LicenseManager_OnCallLicenseManager);
                 this.DetachEventHandlers();
                 if (this.licenseActivator.IsBusy)
@@ -773,7 +771,35 @@ namespace ZALVATRA.ProductManager.Licensing
                     this.licenseActivator.CancelActivationAsyc();
                 }
             }
+            if (result == DialogResult.Retry)
+            {
+                this.ShowActivationWindow();
+                return;
+            }
             this.licenseUpgradeRequired = result == DialogResult.OK;
+        }
+
+        private void LicenseManager_OnContinueClicked()
+        {
+            if (!this.licenseActivator.IsBusy)
+            {
+                this.AttachEventHandlers();
+                try
+                {
+                    this.licenseActivator.ActivateAsync(new Uri(ManufacturerLinks.ProductActivation), ProductName, ProductId, ProductVersion, this.Acceptlicense.LicenseType, this.Acceptlicense.LicenseKey, TrialPeriod, null);
+                }
+                catch (Exception exception)
+                {
+                    this.activationError = exception;
+                    this.licenseResult = LicenseResult.ActivationFailed;
+                    this.act.DialogResult = DialogResult.OK;
+                }
+            }
+        }
+
+        private void LicenseManager_OnBackClicked()
+        {
+            this.act.DialogResult = DialogResult.Retry;
         }
 
         private void ShowActivationWindowOn(DialogResult result)

@@ -23,6 +23,11 @@ public class LicenseDialogTests
         });
     }
 
+    static void Click(Control _Parent, string _Button)
+    {
+        ((Button)_Parent.Controls.Find(_Button, true)[0]).PerformClick();
+    }
+
     [Fact]
     public void ShowDialogShowsTheScreenOfTheResultOnceAndReturns()
     {
@@ -31,12 +36,13 @@ public class LicenseDialogTests
         WhenShown<ActivationTrialInProgress>(screen =>
         {
             daysShown = screen.Controls.Find("LabelDaysLeft", true)[0].Text;
-            screen.FindForm().DialogResult = DialogResult.OK;
+            Click(screen, "ButtonContinueTrial");
         });
 
-        manager.LicenseResult = LicenseResult.Undefined;
-        manager.ShowDialog();
+        LicenseManager undefined = new LicenseManager(); // LicenseResult Undefined: never checked
+        undefined.ShowDialog();
         Assert.Null(daysShown);
+        Assert.True(undefined.ShouldExit);
 
         manager.LicenseResult = LicenseResult.TrialInProgress;
         manager.TrialDaysLeft = 12;
@@ -53,23 +59,28 @@ public class LicenseDialogTests
         {
             server.PostReply = "LicenseResult=NoLicense";
             ManufacturerLinks.ProductActivation = server.BaseUri + "activate";
-            LicenseManager manager = new LicenseManager();
+        LicenseManager manager = new LicenseManager();
             manager.CheckLicense("PID-DIALOG", file);
+            manager.LicenseResult = LicenseResult.TrialExpired;
             manager.PrivateEnabled = false;
             bool privateEnabled = true, noLicenseShown = false;
-            WhenShown<ActivationTrialInProgress>(trial =>
+            WhenShown<ActivationTrialExpired>(expired =>
             {
-                trial.FindForm().DialogResult = DialogResult.Yes;
+                Click(expired, "ButtonActivateFullLicense");
                 WhenShown<ChooseLicense>(choose =>
                 {
                     privateEnabled = choose.Controls.Find("button1", true)[0].Enabled;
                     choose.LicenseKey = "AAAA-BBBB-CCCC-DDDD";
-                    WhenShown<ActivationNoLicense>(screen =>
+                    WhenShown<ActivateControl>(activate =>
                     {
-                        noLicenseShown = true;
-                        screen.FindForm().DialogResult = DialogResult.OK;
+                        WhenShown<ActivationNoLicense>(screen =>
+                        {
+                            noLicenseShown = true;
+                            Click(screen, "ButtonContinue");
+                        });
+                        Click(activate, "ButtonContinue");
                     });
-                    ((Button)choose.Controls.Find("button3", true)[0]).PerformClick();
+                    Click(choose, "button3");
                 });
             });
             try
@@ -91,5 +102,42 @@ public class LicenseDialogTests
             Assert.Equal(LicenseResult.TrialInProgress, again.LicenseResult);
             File.Delete(file);
         }
+    }
+
+    [Fact]
+    public void UnreachableServerShowsTheFailureOnceAndBackReturnsToTheChoice()
+    {
+        ManufacturerLinks.ProductActivation = "http://127.0.0.1:" + TestServer.FreePort() + "/activate";
+        LicenseManager manager = new LicenseManager();
+        manager.LicenseResult = LicenseResult.LicenseUpgradeRequired;
+        string errorShown = null;
+        int choices = 0;
+        Action<ChooseLicense> choose = null;
+        choose = form =>
+        {
+            if (++choices == 3)
+            {
+                form.DialogResult = DialogResult.Cancel;
+                return;
+            }
+            WhenShown<ActivateControl>(activate =>
+            {
+                WhenShown(choose);
+                Click(activate, choices == 1 ? "ButtonBack" : "ButtonContinue");
+            });
+            Click(form, "button2");
+        };
+        WhenShown(choose);
+        WhenShown<ActivationFailure>(failure =>
+        {
+            errorShown = failure.Controls.Find("TextBoxExceptionDetails", true)[0].Text;
+            Click(failure, "ButtonTryAgain");
+        });
+        manager.ShowDialog();
+        Assert.Equal(3, choices);
+        Assert.NotEmpty(errorShown);
+        Assert.Equal(LicenseResult.ActivationFailed, manager.LicenseResult);
+        Assert.Equal(LicenseType.Trial, manager.LicenseType);
+        Assert.True(manager.ShouldExit);
     }
 }
