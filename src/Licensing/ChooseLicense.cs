@@ -197,13 +197,16 @@ namespace ZALVATRA.ProductManager.Licensing
 			this.SuspendLayout();
 			this.gradientPanel1.Controls.AddRange(new System.Windows.Forms.Control[] { this.label5, this.label6 });
 			this.gradientPanel1.Location = new System.Drawing.Point(0, 0);
+			this.gradientPanel1.EndColor = System.Drawing.SystemColors.ActiveCaption;
 			this.gradientPanel1.Name = "gradientPanel1";
 			this.gradientPanel1.Size = new System.Drawing.Size(460, 56);
 			this.gradientPanel1.TabIndex = 0;
+			this.label5.BackColor = System.Drawing.Color.Transparent;
 			this.label5.Location = new System.Drawing.Point(12, 8);
 			this.label5.Size = new System.Drawing.Size(430, 20);
 			this.label5.Text = "Choose your license";
 			this.label5.Font = new System.Drawing.Font(this.Font, System.Drawing.FontStyle.Bold);
+			this.label6.BackColor = System.Drawing.Color.Transparent;
 			this.label6.Location = new System.Drawing.Point(12, 30);
 			this.label6.Size = new System.Drawing.Size(430, 18);
 			this.label6.Text = "Select how you want to use this product.";
