@@ -49,6 +49,7 @@ namespace ZALVATRA.ProductManager.Licensing
         private EndUserAgreement endUserAgreement;
         private ActivationNoLicense activationNoLicense;
         private LicenseActivator licenseActivator;
+        private Exception activationError;
 
         public event LicenseCheckedEventHandler OnLicenseChecked
         {
@@ -80,10 +81,30 @@ namespace ZALVATRA.ProductManager.Licensing
 
         public LicenseManager()
         {
+            this.components = new Container();
+            this.act = new Activation();
+            this.Acceptlicense = new ChooseLicense();
+            this.activateControl = new ActivateControl();
+            this.deactivateControl = new DeactivateControl();
+            this.activationFailure = new ActivationFailure(this.act, this.licenseType);
+            this.activationLimitReached = new ActivationLimitReached(this.act, this.licenseType);
+            this.activationSuccess = new ActivationSuccess(this.act, this.licenseType);
+            this.activationTrialExpired = new ActivationTrialExpired(this.act, this.licenseType);
+            this.activationTrialInProgress = new ActivationTrialInProgress(this.act, this.licenseType);
+            this.activationUpgradeNeeded = new ActivationUpgradeNeeded(this.act, this.licenseType);
+            this.deactivationSuccess = new DeactivationSuccess(this.act, this.licenseType);
+            this.activationNoLicense = new ActivationNoLicense(this.act, this.licenseType);
+            this.endUserAgreement = new EndUserAgreement();
+            this.licenseActivator = new LicenseActivator(this.components);
+            this.activateControl.OnContinueClicked += new MethodInvoker(this.LicenseManager_OnContinueClicked);
+            this.activateControl.OnBackClicked += new MethodInvoker(this.LicenseManager_OnBackClicked);
+            this.deactivateControl.OnContinueClicked += new MethodInvoker(this.LicenseManager_OnContinueClicked);
+            this.deactivateControl.OnBackClicked += new MethodInvoker(this.LicenseManager_OnBackClicked);
         }
 
-        public LicenseManager(IContainer container)
+        public LicenseManager(IContainer container) : this()
         {
+            container.Add(this);
         }
 
         private void AttachEventHandlers()
@@ -577,6 +598,13 @@ namespace ZALVATRA.ProductManager.Licensing
         private void LicenseManager_OnCallLicenseManager(object sender, ActivationCompletedEventArgs e)
         {
             this.licenseType = e.LicenseType;
+            this.act.DialogResult = DialogResult.OK;
+            if ((e.Error != null) || (e.LicenseResult == LicenseResult.Undefined))
+            {
+                this.activationError = e.Error;
+                this.licenseResult = LicenseResult.ActivationFailed;
+                return;
+            }
             switch (e.LicenseResult)
             {
                 case LicenseResult.Allowed:
@@ -584,7 +612,12 @@ namespace ZALVATRA.ProductManager.Licensing
                     this.licenseResult = LicenseResult.Allowed;
                     this.SuccessfullyActivated();
                     return;
+
+                case LicenseResult.TrialInProgress:
+                    this.trialDaysLeft = e.TrialDaysLeft;
+                    break;
             }
+            this.licenseResult = e.LicenseResult;
         }
 
         private void LicenseManager_OnUploadProgressChanged(object sender, UploadProgressChangedEventArgs e)
@@ -625,6 +658,7 @@ namespace ZALVATRA.ProductManager.Licensing
         {
             do
             {
+                this.licenseUpgradeRequired = false;
                 switch (this.licenseResult)
                 {
                     case LicenseResult.Allowed:
@@ -672,6 +706,7 @@ namespace ZALVATRA.ProductManager.Licensing
                         break;
 
                     default:
+                        this.shouldExit = true;
                         throw new Exception(this.licenseResult + " is an unknown case.");
                 }
             }
@@ -682,8 +717,13 @@ namespace ZALVATRA.ProductManager.Licensing
         {
             try
             {
+                this.shouldExit = true;
                 this.activationFailure = new ActivationFailure(this.act, this.licenseType);
-                this.activationFailure.ShowDialog();
+                if (this.activationError != null)
+                {
+                    this.activationFailure.Error = this.activationError;
+                }
+                this.ShowActivationWindowOn(this.activationFailure.ShowDialog());
             }
             catch
             {
@@ -694,8 +734,9 @@ namespace ZALVATRA.ProductManager.Licensing
         {
             try
             {
+                this.shouldExit = true;
                 this.activationLimitReached = new ActivationLimitReached(this.act, this.licenseType);
-                this.activationLimitReached.ShowDialog();
+                this.ShowActivationWindowOn(this.activationLimitReached.ShowDialog());
             }
             catch
             {
@@ -706,8 +747,9 @@ namespace ZALVATRA.ProductManager.Licensing
         {
             try
             {
-                this.activationNoLicense = new ActivationNoLicense();
-                this.activationNoLicense.ShowDialog();
+                this.shouldExit = true;
+                this.activationNoLicense = new ActivationNoLicense(this.act, this.licenseType);
+                this.ShowActivationWindowOn(this.activationNoLicense.ShowDialog());
             }
             catch
             {
@@ -719,12 +761,63 @@ namespace ZALVATRA.ProductManager.Licensing
             this.shouldExit = true;
             this.licenseActivator = new LicenseActivator();
             this.licenseUpgradeRequired = true;
+            this.licenseActivator.OnActivationProgressChanged += new UploadProgressChangedEventHandler(this.LicenseManager_OnUploadProgressChanged);
+            this.licenseActivator.OnActivationCompleted += new LicenseActivator.ActivationCompletedEventHandler(this.LicenseManager_OnCallLicenseManager);
+            DialogResult result = this.Acceptlicense.ShowDialog();
+            if (result == DialogResult.OK)
+            {
+                result = Activation.ShowScreen(this.act, (this.Acceptlicense.LicenseType == LicenseType.Deactivated) ? ((Control) this.deactivateControl) : this.activateControl);
+                this.licenseActivator.OnActivationCompleted -= new LicenseActivator.ActivationCompletedEventHandler(this.LicenseManager_OnCallLicenseManager);
+                this.DetachEventHandlers();
+                if (this.licenseActivator.IsBusy)
+                {
+                    this.licenseActivator.CancelActivationAsyc();
+                }
+            }
+            if (result == DialogResult.Retry)
+            {
+                this.ShowActivationWindow();
+                return;
+            }
+            this.licenseUpgradeRequired = result == DialogResult.OK;
+        }
+
+        private void LicenseManager_OnContinueClicked()
+        {
+            if (!this.licenseActivator.IsBusy)
+            {
+                this.AttachEventHandlers();
+                try
+                {
+                    this.licenseActivator.ActivateAsync(new Uri(ManufacturerLinks.ProductActivation), ProductName, ProductId, ProductVersion, this.Acceptlicense.LicenseType, this.Acceptlicense.LicenseKey, TrialPeriod, null);
+                }
+                catch (Exception exception)
+                {
+                    this.activationError = exception;
+                    this.licenseResult = LicenseResult.ActivationFailed;
+                    this.act.DialogResult = DialogResult.OK;
+                }
+            }
+        }
+
+        private void LicenseManager_OnBackClicked()
+        {
+            this.act.DialogResult = DialogResult.Retry;
+        }
+
+        private void ShowActivationWindowOn(DialogResult result)
+        {
+            if ((result == DialogResult.Retry) || (result == DialogResult.Yes))
+            {
+                this.ShowActivationWindow();
+            }
         }
 
         private void ShowDeactivationSuccessForm()
         {
             try
             {
+                this.shouldExit = true;
                 this.deactivationSuccess.ShowDialog();
             }
             catch
@@ -750,8 +843,9 @@ namespace ZALVATRA.ProductManager.Licensing
         {
             try
             {
+                this.shouldExit = true;
                 this.activationTrialExpired = new ActivationTrialExpired(this.act, this.licenseType);
-                this.activationTrialExpired.ShowDialog();
+                this.ShowActivationWindowOn(this.activationTrialExpired.ShowDialog());
             }
             catch
             {
@@ -760,7 +854,15 @@ namespace ZALVATRA.ProductManager.Licensing
 
         private void SuccessfullyActivated()
         {
-            this.ShowSuccessForm();
+            try
+            {
+                this.WriteLicense();
+                this.RaiseLicenseChanged();
+            }
+            catch (Exception exception)
+            {
+                Debug.WriteLine(exception.Message);
+            }
         }
 
         private void TrialInProgress()
@@ -768,7 +870,8 @@ namespace ZALVATRA.ProductManager.Licensing
             try
             {
                 this.activationTrialInProgress = new ActivationTrialInProgress(this.act, this.licenseType);
-                this.activationTrialInProgress.ShowDialog();
+                this.activationTrialInProgress.DaysLeft = this.trialDaysLeft.ToString();
+                this.ShowActivationWindowOn(this.activationTrialInProgress.ShowDialog());
             }
             catch
             {
@@ -780,7 +883,9 @@ namespace ZALVATRA.ProductManager.Licensing
             try
             {
                 this.activationUpgradeNeeded = new ActivationUpgradeNeeded(this.act, this.licenseType);
-                this.activationUpgradeNeeded.ShowDialog();
+                this.activationUpgradeNeeded.CurrentVersion = ProductVersionValue.ToString();
+                this.activationUpgradeNeeded.PurchasedVersion = this.currentVersion.ToString();
+                this.ShowActivationWindowOn(this.activationUpgradeNeeded.ShowDialog());
             }
             catch
             {
@@ -891,11 +996,41 @@ namespace ZALVATRA.ProductManager.Licensing
             }
         }
 
-        public bool PrivateEnabled { get; set; }
+        public bool PrivateEnabled
+        {
+            get
+            {
+                return ChooseLicense.PrivateEnabled;
+            }
+            set
+            {
+                ChooseLicense.PrivateEnabled = value;
+            }
+        }
 
-        public bool TrialEnabled { get; set; }
+        public bool TrialEnabled
+        {
+            get
+            {
+                return ChooseLicense.TrialEnabled;
+            }
+            set
+            {
+                ChooseLicense.TrialEnabled = value;
+            }
+        }
 
-        public bool FullEnabled { get; set; }
+        public bool FullEnabled
+        {
+            get
+            {
+                return ChooseLicense.FullEnabled;
+            }
+            set
+            {
+                ChooseLicense.FullEnabled = value;
+            }
+        }
 
         public LicenseType LicenseType
         {
