@@ -1,5 +1,7 @@
 namespace ZALVATRA.ProductManager
 {
+    using System;
+    using System.Diagnostics;
     using System.Globalization;
     using System.Windows.Forms;
 
@@ -19,6 +21,21 @@ namespace ZALVATRA.ProductManager
         private static string geoUrl = Decoder.Decode("aAB0AHQAcAA6AC8ALwB3AHcAdwAuAGwAaQB2AGUAegBpAGwAbABhAC4AbgBlAHQALwBnAGUAbwAvAG0AYQBwAC8AaQBuAGQAZQB4AC4AcABoAHAA");
         private static string geoActivation = (Decoder.Decode("aAB0AHQAcABzADoALwAvAHMAcwBsAC4AbABpAHYAZQB6AGkAbABsAGEALgBuAGUAdAAvAGcAZQBvAC8AYQBjAHQAaQB2AGEAdABlAC8AaQBuAGQAZQB4AC4AcABoAHAAPwBjAHUAbAB0AHUAcgBlAD0A") + CultureInfo.CurrentCulture.Name + Decoder.Decode("JgBwAHIAbwBkAHUAYwB0AF8AdgBlAHIAcwBpAG8AbgA9AA==") + Application.ProductVersion);
         private static string geoActivationTutorial = (Decoder.Decode("aAB0AHQAcAA6AC8ALwB3AHcAdwAuAGwAaQB2AGUAegBpAGwAbABhAC4AbgBlAHQALwBhAHIAdABpAGMAbABlAHMALwA/AGEAcgB0AGkAYwBsAGUAPQBhAGMAdABpAHYAYQB0AGUAXwBnAGUAbwBfAHQAcgBhAGMAawBpAG4AZwAmAGMAdQBsAHQAdQByAGUAPQA=") + CultureInfo.CurrentCulture.Name + Decoder.Decode("JgBwAHIAbwBkAHUAYwB0AF8AdgBlAHIAcwBpAG8AbgA9AA==") + Application.ProductVersion);
+
+        /// <summary>
+        /// Opens a new e-mail to SupportEmailAddress; a failure to start a mail program is caught.
+        /// </summary>
+        internal static void MailSupport()
+        {
+            try
+            {
+                Process.Start("mailto:" + supportEmailAddress);
+            }
+            catch (Exception exception)
+            {
+                Debug.WriteLine(exception.Message);
+            }
+        }
 
         public static string GeoActivationTutorial
         {

@@ -150,14 +150,7 @@ namespace ZALVATRA.ProductManager.Licensing
 
     private void LinkLabelSalesEmail_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
     {
-      try
-      {
-        System.Diagnostics.Process.Start("mailto:" + ManufacturerLinks.SupportEmailAddress);
-      }
-      catch (System.Exception exception)
-      {
-        System.Diagnostics.Debug.WriteLine(exception.Message);
-      }
+      ManufacturerLinks.MailSupport();
     }
 	}
 }

@@ -3,7 +3,6 @@ namespace ZALVATRA.ProductManager.Licensing
   using ZALVATRA.ProductManager.Diversity;
   using System;
   using System.ComponentModel;
-  using System.Diagnostics;
   using System.Windows.Forms;
   /// <summary>
   /// Summary description for ChooseLicense.
@@ -135,14 +134,7 @@ namespace ZALVATRA.ProductManager.Licensing
     private void button2_Click(object sender, EventArgs e) { Choose(LicenseType.Trial, m_OnTrialVersionClicked); }
     private void linkLabel1_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
     {
-      try
-      {
-        Process.Start("mailto:" + ManufacturerLinks.SupportEmailAddress);
-      }
-      catch (Exception ex)
-      {
-        Debug.WriteLine(ex.Message);
-      }
+      ManufacturerLinks.MailSupport();
     }
     private void button3_Click(object sender, EventArgs e) { Choose(LicenseType.Full, m_OnFullVersionClicked); }
     private void button4_Click(object sender, EventArgs e) { Choose(LicenseType.Deactivated, m_OnDeactivationClicked); }
