@@ -22,32 +22,12 @@ public class ActivationScreenTests
         Assert.Same(holder, shownIn);
     }
 
-    static Control Find(Control _Parent, string _Name)
-    {
-        return _Parent.Controls.Find(_Name, true)[0];
-    }
-
-    [Fact]
-    public void TrialInProgressShowsTheDaysLeftAndClosesWithItsContinueButton()
-    {
-        ActivationTrialInProgress screen = new ActivationTrialInProgress(new Activation(), LicenseType.Trial);
-        screen.DaysLeft = "12";
-        string shown = null;
-        Ui.WhenIdle(delegate
-        {
-            shown = Find(screen.FindForm(), "LabelDaysLeft").Text;
-            ((Button)Find(screen, "ButtonContinueTrial")).PerformClick();
-        });
-        Assert.Equal(DialogResult.OK, screen.ShowDialog());
-        Assert.Equal("12", shown);
-    }
-
     [Fact]
     public void FailureShowsTheMessageOfTheError()
     {
         ActivationFailure screen = new ActivationFailure();
         screen.Error = new InvalidOperationException("The server refused the key.");
-        Assert.Equal("The server refused the key.", Find(screen, "TextBoxExceptionDetails").Text);
+        Assert.Equal("The server refused the key.", Ui.Find(screen, "TextBoxExceptionDetails").Text);
     }
 
     [Fact]
@@ -56,7 +36,7 @@ public class ActivationScreenTests
         ActivateControl screen = new ActivateControl();
         Activation holder = new Activation();
         holder.Controls.Add(screen);
-        Control nameBox = Find(screen, "TextBoxUserName");
+        Control nameBox = Ui.Find(screen, "TextBoxUserName");
         Message keyDown = Message.Create(nameBox.Handle, 0x100, (IntPtr)Keys.A, IntPtr.Zero);
         // true would mean that the key was taken before it reached the box
         Assert.False(nameBox.PreProcessMessage(ref keyDown));

@@ -23,11 +23,6 @@ public class LicenseDialogTests
         });
     }
 
-    static void Click(Control _Parent, string _Button)
-    {
-        ((Button)_Parent.Controls.Find(_Button, true)[0]).PerformClick();
-    }
-
     [Fact]
     public void ShowDialogShowsTheScreenOfTheResultOnceAndReturns()
     {
@@ -35,8 +30,8 @@ public class LicenseDialogTests
         string daysShown = null;
         WhenShown<ActivationTrialInProgress>(screen =>
         {
-            daysShown = screen.Controls.Find("LabelDaysLeft", true)[0].Text;
-            Click(screen, "ButtonContinueTrial");
+            daysShown = Ui.Find(screen, "LabelDaysLeft").Text;
+            Ui.Click(screen, "ButtonContinueTrial");
         });
 
         LicenseManager undefined = new LicenseManager(); // LicenseResult Undefined: never checked
@@ -66,21 +61,21 @@ public class LicenseDialogTests
             bool privateEnabled = true, noLicenseShown = false;
             WhenShown<ActivationTrialExpired>(expired =>
             {
-                Click(expired, "ButtonActivateFullLicense");
+                Ui.Click(expired, "ButtonActivateFullLicense");
                 WhenShown<ChooseLicense>(choose =>
                 {
-                    privateEnabled = choose.Controls.Find("button1", true)[0].Enabled;
+                    privateEnabled = Ui.Find(choose, "button1").Enabled;
                     choose.LicenseKey = "AAAA-BBBB-CCCC-DDDD";
                     WhenShown<ActivateControl>(activate =>
                     {
                         WhenShown<ActivationNoLicense>(screen =>
                         {
                             noLicenseShown = true;
-                            Click(screen, "ButtonContinue");
+                            Ui.Click(screen, "ButtonContinue");
                         });
-                        Click(activate, "ButtonContinue");
+                        Ui.Click(activate, "ButtonContinue");
                     });
-                    Click(choose, "button3");
+                    Ui.Click(choose, "button3");
                 });
             });
             try
@@ -123,15 +118,15 @@ public class LicenseDialogTests
             WhenShown<ActivateControl>(activate =>
             {
                 WhenShown(choose);
-                Click(activate, choices == 1 ? "ButtonBack" : "ButtonContinue");
+                Ui.Click(activate, choices == 1 ? "ButtonBack" : "ButtonContinue");
             });
-            Click(form, "button2");
+            Ui.Click(form, "button2");
         };
         WhenShown(choose);
         WhenShown<ActivationFailure>(failure =>
         {
-            errorShown = failure.Controls.Find("TextBoxExceptionDetails", true)[0].Text;
-            Click(failure, "ButtonTryAgain");
+            errorShown = Ui.Find(failure, "TextBoxExceptionDetails").Text;
+            Ui.Click(failure, "ButtonTryAgain");
         });
         manager.ShowDialog();
         Assert.Equal(3, choices);

@@ -8,12 +8,7 @@ public class LicenseFormsTests
 {
     private static string TextOf(Control _Parent, string _Name)
     {
-        return _Parent.Controls.Find(_Name, true)[0].Text;
-    }
-
-    private static void Click(Control _Parent, string _Name)
-    {
-        ((Button)_Parent.Controls.Find(_Name, true)[0]).PerformClick();
+        return Ui.Find(_Parent, _Name).Text;
     }
 
     // Shows _Form modally, runs _Inspect once it is up, and returns how it closed.
@@ -40,7 +35,7 @@ public class LicenseFormsTests
             Assert.Equal("Trial version", daysLeft.Text);
             Assert.Equal("12", TextOf(daysLeft, "remainingDaysLabel"));
             Assert.Equal("Enter license key...", TextOf(daysLeft, "trialtimeLeftEnterButton"));
-            Click(daysLeft, "trialtimeLeftEnterButton");
+            Ui.Click(daysLeft, "trialtimeLeftEnterButton");
         });
         Assert.Equal(1, entered);
 
@@ -49,7 +44,7 @@ public class LicenseFormsTests
         Show(expired, delegate
         {
             Assert.Equal("Your trial period has expired", TextOf(expired, "trialTimeExpiredTitle"));
-            Click(expired, "trialTimeEnterButton");
+            Ui.Click(expired, "trialTimeEnterButton");
         });
         Assert.Equal(2, entered);
 
@@ -61,8 +56,8 @@ public class LicenseFormsTests
         {
             Assert.Equal("2", TextOf(upgrade, "UpgradeVersionLabel"));
             Assert.Equal("1", TextOf(upgrade, "UpgradeToVersionLabel"));
-            Click(upgrade, "trialTimeEnterButton");
-            Click(upgrade, "trialTimeLeftContinueButton");
+            Ui.Click(upgrade, "trialTimeEnterButton");
+            Ui.Click(upgrade, "trialTimeLeftContinueButton");
         });
         Assert.Equal(3, entered);
         Assert.Equal(DialogResult.OK, result);
@@ -80,7 +75,7 @@ public class LicenseFormsTests
                 Form shown = Application.OpenForms[Application.OpenForms.Count - 1];
                 Assert.IsType<LicenseAgreement>(shown);
                 Assert.Contains("Terms of the test EULA.", TextOf(shown, "RichTextBoxEula"));
-                Click(shown, "ButtonAccept");
+                Ui.Click(shown, "ButtonAccept");
             });
             Assert.Equal(DialogResult.OK, new LicenseManager().ShowLicenseAgreement());
 
@@ -109,15 +104,15 @@ public class LicenseFormsTests
         Show(host, delegate
         {
             Assert.False(agreement.Agree);
-            Click(agreement, "ButtonContinue");
+            Ui.Click(agreement, "ButtonContinue");
             Assert.Equal(0, continued);
 
-            ((CheckBox)agreement.Controls.Find("CheckBoxAgree", true)[0]).Checked = true;
+            ((CheckBox)Ui.Find(agreement, "CheckBoxAgree")).Checked = true;
             Assert.True(agreement.Agree);
-            Click(agreement, "ButtonContinue");
+            Ui.Click(agreement, "ButtonContinue");
             Assert.Equal(1, continued);
 
-            Click(agreement, "ButtonCancel");
+            Ui.Click(agreement, "ButtonCancel");
             closedByCancel = !host.Visible;
         });
         Assert.True(closedByCancel);

@@ -88,6 +88,19 @@ static class Ui
     }
 
     /// <summary>
+    /// The control named _Name anywhere below _Parent.
+    /// </summary>
+    public static Control Find(Control _Parent, string _Name)
+    {
+        return _Parent.Controls.Find(_Name, true)[0];
+    }
+
+    public static void Click(Control _Parent, string _Name)
+    {
+        ((Button)Find(_Parent, _Name)).PerformClick();
+    }
+
+    /// <summary>
     /// Runs _Action once, when the message loop (a dialog's, say) next goes idle.
     /// </summary>
     public static void WhenIdle(Action _Action)

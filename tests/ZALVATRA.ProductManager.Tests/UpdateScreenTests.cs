@@ -25,8 +25,8 @@ public class UpdateScreenTests
             form.Close();
         });
         form.ShowDialog();
-        Assert.Equal(LicenseManager.ProductVersion.ToString(), screen.Controls.Find("LabelCurrentVersionValue", true)[0].Text);
-        Assert.Equal("9.1.0.0", screen.Controls.Find("LabelNewVersionValue", true)[0].Text);
+        Assert.Equal(LicenseManager.ProductVersion.ToString(), Ui.Find(screen, "LabelCurrentVersionValue").Text);
+        Assert.Equal("9.1.0.0", Ui.Find(screen, "LabelNewVersionValue").Text);
         Assert.False(warningShown);
         Assert.Equal(1, clicks);
     }
@@ -38,7 +38,7 @@ public class UpdateScreenTests
         screen.Errors.Add(new Exception("version.xml not found"));
         screen.Errors.Add(new InvalidOperationException("download cancelled"));
         screen.ShowErrors();
-        TextBox console = (TextBox)screen.Controls.Find("txtErrorConsole", true)[0];
+        TextBox console = (TextBox)Ui.Find(screen, "txtErrorConsole");
         Assert.Equal(new[] { "version.xml not found", "download cancelled" }, console.Lines);
         Assert.True(console.ReadOnly);
     }
