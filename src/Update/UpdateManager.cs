@@ -166,7 +166,7 @@ namespace ZALVATRA.ProductManager.Update
             this.m_UpdateSearcher.OnUpdateCheckCompleted += new UpdateSearcher.UpdateCheckCompletedEventHandler(this.updateSearcher_OnSearchCheckCompleted);
             this.m_UpdateSearcher.OnUpdateCheckProgressChanged += new DownloadProgressChangedEventHandler(this.updateSearcher_ProgressChanged);
             this.m_UpdateDownloader = new UpdateDownloader(this.components);
-            this.m_UpdateDownloader.OnDownloadFileStarted += new UpdateDownloader.DownloadFileStartedEventHandler(this.file_DownloadFileCompleted);
+            this.m_UpdateDownloader.OnDownloadFileStarted += new UpdateDownloader.DownloadFileStartedEventHandler(this.file_DownloadFileStarted);
             this.m_UpdateDownloader.OnDownloadFileProgressChanged += new DownloadProgressChangedEventHandler(this.file_DownloadFileProgressChanged);
             this.m_UpdateDownloader.OnDownloadFileCompleted += new UpdateDownloader.DownloadFileCompletedEventHandler(this.updateDownload_OnDownloadCheckCompleted);
             this.m_SearchingForUpdate = new SearchingForUpdate();
@@ -178,7 +178,7 @@ namespace ZALVATRA.ProductManager.Update
             this.m_UpdateInstall = new UpdateInstall();
             this.m_UpdateInstall.OnInstallClicked += new MethodInvoker(this.FinishProcess);
             this.m_DialogHolder = new UpdateForm();
-            this.m_DialogHolder.FormClosing += new FormClosingEventHandler(this.frmUpdateCheckDialog_FormClosing);
+            this.m_DialogHolder.FormClosing += new FormClosingEventHandler(this.m_DialogHolder_FormClosing);
             this.components.Add(this.m_DialogHolder);
         }
 
@@ -228,11 +228,11 @@ namespace ZALVATRA.ProductManager.Update
         }
 
         /// <summary>
-        /// Triggered to cancel closing the update form.
+        /// Triggered when the update form closes: cancels a running search or download.
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void frmUpdateCheckDialog_FormClosing(object sender, FormClosingEventArgs e)
+        private void m_DialogHolder_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (this.m_UpdateSearcher.IsBusy)
             {
@@ -358,11 +358,11 @@ namespace ZALVATRA.ProductManager.Update
         }
 
         /// <summary>
-        /// Triggered when the download of an file has been completed.
+        /// Triggered when the download of a file starts.
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void file_DownloadFileCompleted(object sender, DownloadItem e)
+        private void file_DownloadFileStarted(object sender, DownloadItem e)
         {
             this.m_DownloadUpdate.FileName = Path.GetFileName(e.LocalUri.LocalPath);
             this.m_DownloadUpdate.ProgressBar.Value = 0;
