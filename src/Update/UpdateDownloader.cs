@@ -46,10 +46,9 @@ namespace ZALVATRA.ProductManager.Update
         private List<DownloadItem> m_DownloadItemList;
 
         /// <summary>
-        /// Kept as a plain object, so nothing here fixes which thread or context the events are
-        /// raised on.
+        /// The caller's token, handed back in UpdateDownloaderEventArgs.UserToken.
         /// </summary>
-        private object m_AsyncOperation = null;
+        private object m_UserToken = null;
 
         private string m_TargetDir = null;
 
@@ -144,7 +143,7 @@ namespace ZALVATRA.ProductManager.Update
         {
             m_DownloadItemList = _DownloadItemList;
             m_TargetDir = _TargetDir;
-            m_AsyncOperation = _UserToken;
+            m_UserToken = _UserToken;
             m_Running = true;
             DownloadFile(0);
         }
@@ -211,7 +210,7 @@ namespace ZALVATRA.ProductManager.Update
             UpdateDownloaderEventArgs args = new UpdateDownloaderEventArgs();
             args.Error = e.Error;
             args.Cancelled = e.Cancelled;
-            args.UserToken = m_AsyncOperation;
+            args.UserToken = m_UserToken;
             if (m_OnDownloadFileCompleted != null)
                 m_OnDownloadFileCompleted(this, args);
         }
