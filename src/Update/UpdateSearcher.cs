@@ -223,7 +223,7 @@ namespace ZALVATRA.ProductManager.Update
         /// The items found for the product. This list has the same element type that
         /// UpdateDownloader.DownloadAsync accepts.
         /// </summary>
-        private List<DownloadItem> m_Versions;
+        private List<DownloadItem> m_DownloadItemList;
 
         private Exception m_Error;
 
@@ -276,18 +276,17 @@ namespace ZALVATRA.ProductManager.Update
         }
 
         /// <summary>
-        /// Gets the versions found in the
-        /// background-thread.
+        /// Gets the files of the latest version.
         /// </summary>
         public List<DownloadItem> DownloadItemList
         {
             get
             {
-                return m_Versions;
+                return m_DownloadItemList;
             }
             set
             {
-                m_Versions = value;
+                m_DownloadItemList = value;
             }
         }
 
