@@ -36,7 +36,7 @@ namespace ZALVATRA.ProductManager.Update
 
         private System.Windows.Forms.Label label;
 
-        private System.Windows.Forms.Button button;
+        private System.Windows.Forms.Button buttonYes;
 
         private System.Windows.Forms.Button buttonNo;
 
@@ -77,7 +77,7 @@ namespace ZALVATRA.ProductManager.Update
         {
             this.components = new System.ComponentModel.Container();
             this.label = new System.Windows.Forms.Label();
-            this.button = new System.Windows.Forms.Button();
+            this.buttonYes = new System.Windows.Forms.Button();
             this.buttonNo = new System.Windows.Forms.Button();
             this.label1 = new System.Windows.Forms.Label();
             this.GradientPanelLight = new ZALVATRA.ProductManager.Diversity.GradientPanel();
@@ -112,13 +112,13 @@ namespace ZALVATRA.ProductManager.Update
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(456, 40);
             this.label1.Text = "The update has been downloaded. Do you want to install it now?";
-            this.button.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.button.Location = new System.Drawing.Point(312, 285);
-            this.button.Name = "button";
-            this.button.Size = new System.Drawing.Size(75, 23);
-            this.button.TabIndex = 0;
-            this.button.Text = "Yes";
-            this.button.Click += new System.EventHandler(this.buttonYes_Click);
+            this.buttonYes.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.buttonYes.Location = new System.Drawing.Point(312, 285);
+            this.buttonYes.Name = "buttonYes";
+            this.buttonYes.Size = new System.Drawing.Size(75, 23);
+            this.buttonYes.TabIndex = 0;
+            this.buttonYes.Text = "Yes";
+            this.buttonYes.Click += new System.EventHandler(this.buttonYes_Click);
             this.buttonNo.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.buttonNo.Location = new System.Drawing.Point(393, 285);
             this.buttonNo.Name = "buttonNo";
@@ -127,7 +127,7 @@ namespace ZALVATRA.ProductManager.Update
             this.buttonNo.Text = "No";
             this.buttonNo.Click += new System.EventHandler(this.buttonNo_Click);
             this.Controls.Add(this.buttonNo);
-            this.Controls.Add(this.button);
+            this.Controls.Add(this.buttonYes);
             this.Controls.Add(this.label1);
             this.Controls.Add(this.GradientPanelLight);
             this.Controls.Add(this.GradientPanelDark);
