@@ -12,7 +12,7 @@ namespace ZALVATRA.ProductManager.Licensing
 	public class ActivationTrialExpired : System.Windows.Forms.UserControl
 	{
 		private System.Windows.Forms.Label LabelTrialExpired;
-		private System.Windows.Forms.Label LabelApoligies;
+		private System.Windows.Forms.Label LabelApologies;
 		private System.Windows.Forms.Label LabelApologize;
 		private System.Windows.Forms.Label Label2;
 		private System.Windows.Forms.LinkLabel LinkLabelSalesEmail;
@@ -83,7 +83,7 @@ namespace ZALVATRA.ProductManager.Licensing
 			this.LabelTrialExpired = new Label();
 			this.PictureBoxTrialExpired = new PictureBox();
 			this.LabelApologize = new Label();
-			this.LabelApoligies = new Label();
+			this.LabelApologies = new Label();
 			this.Label2 = new Label();
 			this.LinkLabelSalesEmail = new LinkLabel();
 			this.GradientPanelTrialExpiredLower = new GradientPanel();
@@ -111,10 +111,10 @@ namespace ZALVATRA.ProductManager.Licensing
 			this.LabelApologize.Name = "LabelApologize";
 			this.LabelApologize.Size = new System.Drawing.Size(456, 36);
 			this.LabelApologize.Text = "The trial period of this product is over. To go on using it, activate a full license.";
-			this.LabelApoligies.Location = new System.Drawing.Point(12, 112);
-			this.LabelApoligies.Name = "LabelApoligies";
-			this.LabelApoligies.Size = new System.Drawing.Size(456, 36);
-			this.LabelApoligies.Text = "We apologize for any inconvenience. If you think that the trial ended too early, try the activation again.";
+			this.LabelApologies.Location = new System.Drawing.Point(12, 112);
+			this.LabelApologies.Name = "LabelApologies";
+			this.LabelApologies.Size = new System.Drawing.Size(456, 36);
+			this.LabelApologies.Text = "We apologize for any inconvenience. If you think that the trial ended too early, try the activation again.";
 			this.Label2.Location = new System.Drawing.Point(12, 160);
 			this.Label2.Name = "Label2";
 			this.Label2.Size = new System.Drawing.Size(456, 20);
@@ -152,7 +152,7 @@ namespace ZALVATRA.ProductManager.Licensing
 			this.ButtonTryAgainLater.Text = "Try again &later";
 			this.Controls.Add(this.GradientPanelTrialExpiredUpper);
 			this.Controls.Add(this.LabelApologize);
-			this.Controls.Add(this.LabelApoligies);
+			this.Controls.Add(this.LabelApologies);
 			this.Controls.Add(this.Label2);
 			this.Controls.Add(this.LinkLabelSalesEmail);
 			this.Controls.Add(this.GradientPanelTrialExpiredLower);
