@@ -147,19 +147,9 @@ class StaticProtect
   /// </summary>
   private static bool m_RunOnFirstInstance = false;
 
-  /// <summary>
-  /// Several LicenseType getters in this assembly read this field, so setting it changes what all
-  /// of them return.
-  /// </summary>
   internal static ZALVATRA.ProductManager.Licensing.LicenseType m_LicensType;
-  /// <summary>
-  /// Several LicenseResult getters read this field, so they all report the same value.
-  /// </summary>
   internal static ZALVATRA.ProductManager.Licensing.LicenseResult m_LicenseResult;
   internal static DialogResult m_DialogResult;
-  /// <summary>
-  /// GradientPanel returns this color for both StartColor and EndColor.
-  /// </summary>
   internal static System.Drawing.Color m_FieldColor;
 
   // native library functions
